@@ -1,0 +1,6 @@
+namespace DrameVo.Api.Shared.Agent;
+
+public enum InternalAgentRequest
+{
+    GetVersion
+}

@@ -1,0 +1,6 @@
+namespace DrameVo.Api.Shared.Constants;
+
+public static class MerlinActionConstants
+{
+    public const string RequestParameter = "request";
+}

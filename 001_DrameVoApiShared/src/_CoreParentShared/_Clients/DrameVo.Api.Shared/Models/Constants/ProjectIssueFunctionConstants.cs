@@ -1,0 +1,6 @@
+namespace DrameVo.Api.Shared.Constants;
+
+public static class ProjectIssueFunctionConstants
+{
+    public const string IssueKeyParameter = "issueKey";
+}

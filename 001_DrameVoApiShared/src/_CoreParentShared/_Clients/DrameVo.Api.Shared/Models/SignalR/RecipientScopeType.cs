@@ -1,0 +1,8 @@
+namespace DrameVo.Api.Shared;
+
+public enum RecipientScopeType
+{
+    All,
+    Tenants,
+    SpecificUsers
+}

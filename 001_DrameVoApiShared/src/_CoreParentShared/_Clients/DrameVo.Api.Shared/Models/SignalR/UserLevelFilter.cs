@@ -1,0 +1,8 @@
+namespace DrameVo.Api.Shared;
+
+public enum UserLevelFilter
+{
+    All,
+    RegularUsers,
+    TenantAdmins
+}

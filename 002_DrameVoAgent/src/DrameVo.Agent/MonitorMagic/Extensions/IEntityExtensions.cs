@@ -1,0 +1,18 @@
+using Lextm.SharpSnmpLib.Mib;
+using DrameVo.Agent.MonitorMagic.Models;
+
+namespace DrameVo.Agent.MonitorMagic.Extensions;
+
+internal static class IEntityExtensions
+{
+    public static OidDefinition ToOidDefinition(this IEntity entity)
+    {
+        return new OidDefinition()
+        {
+            Oid = entity.Name,
+            Name = entity.Name,
+            ParentName = entity.Parent,
+            ModuleName = entity.ModuleName,
+        };
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrameVo.Agent
+{
+    public enum EngineState
+    {
+        Unknown,
+        Starting,
+        Started,
+        Stopping,
+        Stopped
+    }
+}

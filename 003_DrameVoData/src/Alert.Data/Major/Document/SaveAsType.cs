@@ -1,0 +1,8 @@
+namespace DrameVo.Data;
+
+public enum SaveAsType
+{
+	Docx,
+	Html,
+	Pdf
+}

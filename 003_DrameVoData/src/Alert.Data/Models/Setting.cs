@@ -1,0 +1,7 @@
+namespace DrameVo.Data;
+
+public enum SettingDeprecationInfo
+{
+	IsCurrent,
+	IsDeprecated
+}

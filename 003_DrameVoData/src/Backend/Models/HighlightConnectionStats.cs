@@ -1,0 +1,6 @@
+namespace DrameVo.Data.Models;
+
+public class HighlightConnectionStats
+{
+    public int FolderCount { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data;
+
+public enum CollapseDirection
+{
+	Start,
+	End,
+}

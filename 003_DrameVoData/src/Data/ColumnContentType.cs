@@ -1,0 +1,12 @@
+namespace DrameVo.Data;
+
+public enum ColumnContentType
+{
+	Unknown,
+	Mixed,
+	Double,
+	String,
+	DateTime,
+	Integer,
+	Unsupported,
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data;
+
+public enum DatabaseServerType
+{
+	Mssql = 0,
+	Postgres = 1,
+}

@@ -1,0 +1,9 @@
+namespace DrameVo.Data;
+
+public enum JiraSyncEngineState
+{
+	Idle = 0,
+	Syncing = 1,
+	CaughtUp = 2,
+	Error = 3,
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data.Attributes
+{
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class ExcludeEnumAttribute : Attribute
+    {
+    }
+}

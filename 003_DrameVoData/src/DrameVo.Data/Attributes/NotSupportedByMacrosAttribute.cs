@@ -1,0 +1,7 @@
+namespace DrameVo.Data.Attributes
+{
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    public sealed class NotSupportedByMacrosAttribute : Attribute
+    {
+    }
+}

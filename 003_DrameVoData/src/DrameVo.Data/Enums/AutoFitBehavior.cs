@@ -1,0 +1,9 @@
+namespace DrameVo.Data
+{
+    public enum AutoFitBehavior
+    {
+        Content,
+        Fixed,
+        Window
+    }
+}

@@ -1,0 +1,8 @@
+namespace DrameVo.Data
+{
+    public enum BloggerType
+    {
+        Post,
+        Page
+    }
+}

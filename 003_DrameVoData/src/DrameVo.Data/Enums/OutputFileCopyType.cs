@@ -1,0 +1,11 @@
+namespace DrameVo.Data.Enums;
+
+public enum OutputFileCopyType
+{
+    All,
+    Docx,
+    Html,
+    Pdf,
+    Pptx,
+    Xlsx
+}

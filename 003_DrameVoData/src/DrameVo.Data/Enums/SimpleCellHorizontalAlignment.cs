@@ -1,0 +1,9 @@
+namespace DrameVo.Data.Enums;
+
+public enum SimpleCellHorizontalAlignment
+{
+    Left,
+    Right,
+    Centre,
+    Justified
+}

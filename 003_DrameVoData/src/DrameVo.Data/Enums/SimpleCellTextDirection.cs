@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums;
+
+public enum SimpleCellTextDirection
+{
+    ContextLeftToRight,
+    BottomToTopLeftToRight,
+    TopToBottomRightToLeft,
+}

@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums;
+
+public enum SimpleCellVerticalAlignment
+{
+    Top,
+    Centre,
+    Bottom
+}

@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums;
+
+public enum SimpleCellVerticalMerge
+{
+    None,
+    Continue,
+    Restart
+}

@@ -1,0 +1,12 @@
+namespace DrameVo.Data
+{
+    public enum MerlinMessageType
+    {
+        Normal,
+        Typing,
+        Error,
+        Warning,
+        Success,
+        Critical
+    }
+}

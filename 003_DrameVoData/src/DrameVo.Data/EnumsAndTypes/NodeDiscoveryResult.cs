@@ -1,0 +1,8 @@
+namespace DrameVo.Data
+{
+    public enum NodeDiscoveryResult
+    {
+        Success = 0,
+        Failed = 1
+    }
+}

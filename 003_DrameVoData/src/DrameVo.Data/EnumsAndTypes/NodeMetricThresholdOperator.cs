@@ -1,0 +1,12 @@
+namespace DrameVo.Data
+{
+    public enum NodeMetricThresholdOperator
+    {
+        GreaterThan,
+        GreaterThanOrEqual,
+        EqualTo,
+        LessThan,
+        LessThanOrEqual,
+        NotEqualTo
+    }
+}

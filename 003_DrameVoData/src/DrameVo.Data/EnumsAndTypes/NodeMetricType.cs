@@ -1,0 +1,11 @@
+namespace DrameVo.Data
+{
+    public enum NodeMetricType
+    {
+        Scalar,
+        Percentage,
+        Count,
+        State,
+        Document,
+    }
+}

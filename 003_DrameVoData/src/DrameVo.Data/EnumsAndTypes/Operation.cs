@@ -1,0 +1,14 @@
+namespace DrameVo.Data
+{
+    public enum Operation
+    {
+        Equals,
+        NotEquals,
+        GreaterThan,
+        GreaterThanOrEqualTo,
+        LessThan,
+        LessThanOrEqualTo,
+        MatchesRegex,
+        DoesNotMatchRegex,
+    }
+}

@@ -1,0 +1,6 @@
+namespace DrameVo.Data.Extensions;
+public enum GuardConditionType
+{
+    Input,
+    Output
+}

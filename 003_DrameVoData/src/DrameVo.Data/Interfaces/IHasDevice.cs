@@ -1,0 +1,6 @@
+namespace DrameVo.Data.Interfaces;
+
+public interface IHasDevice
+{
+    int DeviceId { get; }
+}

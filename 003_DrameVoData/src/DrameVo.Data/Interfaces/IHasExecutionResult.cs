@@ -1,0 +1,6 @@
+namespace DrameVo.Data.Interfaces;
+
+public interface IHasExecutionResult
+{
+    ExecutionResult? ExecutionResult { get; }
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data
+{
+    public class BoldSpec
+    {
+        public string Text { get; set; } = string.Empty;
+    }
+}

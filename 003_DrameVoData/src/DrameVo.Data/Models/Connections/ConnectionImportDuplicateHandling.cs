@@ -1,0 +1,7 @@
+namespace DrameVo.Data.Models.Connections;
+
+public enum ConnectionImportDuplicateHandling
+{
+    RenameWithSuffix,
+    Skip
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+using DrameVo.Data.Models.Users;
+using Microsoft.EntityFrameworkCore;
+
+namespace DrameVo.Data;
+
+/// <summary>
+/// Created solely to facilitate the inclusion of EntityMapMetricDimensions in a DeduplicationCheck rather than using individual properties
+/// </summary>
+public class EventManagerDeduplicationMapping : EventManagerMapping
+{
+}

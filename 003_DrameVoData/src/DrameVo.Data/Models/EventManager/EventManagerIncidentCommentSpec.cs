@@ -1,0 +1,11 @@
+using DrameVo.Data.Models.Users;
+using Microsoft.EntityFrameworkCore;
+
+namespace DrameVo.Data;
+
+public class EventManagerIncidentCommentSpec : EventManagerCommentSpec
+{
+    [Comment("Foreign key reference to the EventManagerIncidentSpec to which this comment spec belongs")]
+    public int EventManagerIncidentSpecId { get; set; }
+    public virtual EventManagerIncidentSpec EventManagerIncidentSpec { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data.Models.Schedules;
+
+public enum ScheduleImportDuplicateHandling
+{
+    RenameWithSuffix,
+    Skip
+}

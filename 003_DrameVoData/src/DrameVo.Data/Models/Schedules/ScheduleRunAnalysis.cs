@@ -1,0 +1,9 @@
+namespace DrameVo.Data.Models.Schedules;
+
+public enum AnalysisStatus
+{
+    OK,
+    Warning,
+    Alert,
+    Inconclusive
+}

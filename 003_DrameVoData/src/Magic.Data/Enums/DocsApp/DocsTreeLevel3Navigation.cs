@@ -1,0 +1,17 @@
+using System.ComponentModel;
+using DrameVo.Data.Attributes;
+
+namespace DrameVo.Data.Enums.DocsApp;
+
+/// <summary>
+/// Represents the level 3 items that can appear under a Navigation docs level 2 node.
+/// </summary>
+public enum DocsTreeLevel3Navigation
+{
+    [ExcludeEnum]
+    [BloggerInfo("123456789", BloggerType.Page)]
+    [Description("This is the display name")]
+    [DocsTreeLevel2<DocsTreeLevel2Navigation>(DocsTreeLevel2Navigation.Picture)]
+    [TreeIcon("fa-regular fa-handshake")]
+    ExampleItem1
+}

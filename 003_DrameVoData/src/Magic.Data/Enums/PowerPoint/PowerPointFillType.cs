@@ -1,0 +1,9 @@
+namespace DrameVo.Data.Enums.PowerPoint;
+
+public enum PowerPointFillType
+{
+    None,
+    Pattern,
+    Picture,
+    Solid
+}

@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums.PowerPoint;
+
+public enum PowerPointImageHorizontalAlign
+{
+    Left,
+    Center,
+    Right
+}

@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums.PowerPoint;
+
+public enum PowerPointImageVerticalAlign
+{
+    Top,
+    Middle,
+    Bottom
+}

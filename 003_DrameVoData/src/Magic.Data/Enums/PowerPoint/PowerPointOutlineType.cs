@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums.PowerPoint;
+
+public enum PowerPointOutlineType
+{
+    None,
+    Solid,
+    Gradient
+}

@@ -1,0 +1,7 @@
+namespace DrameVo.Data.Enums.PowerPoint;
+
+public enum PowerPointScopeType
+{
+    Slide,
+    Presentation
+}

@@ -1,0 +1,9 @@
+namespace DrameVo.Data.Enums.ProMagic;
+
+public enum ProjectIssueDueDateStatus
+{
+    None,
+    OnTrack,
+    NearlyDue,
+    Overdue
+}

@@ -1,0 +1,16 @@
+namespace DrameVo.Data;
+
+public class NodeDiscoveryEntity : GuidIdentifiedItem
+{
+    public required Guid ParentNodeId { get; set; }
+
+    public required string ChildNodeType { get; set; }
+
+    public required DateTime LastDiscoveryUtc { get; set; }
+
+    public required NodeDiscoveryResult LastDiscoveryResult { get; set; }
+
+    public required string LastDiscoveryDetails { get; set; }
+
+    public virtual NodeEntity Node { get; set; }
+}

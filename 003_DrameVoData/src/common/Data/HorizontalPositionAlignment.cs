@@ -1,0 +1,11 @@
+namespace DrameVo.Data;
+
+public enum HorizontalPositionAlignment
+{
+	Inline,
+	Left,
+	Center,
+	Right,
+	Inside,
+	Outside
+}
