@@ -1,0 +1,6 @@
+namespace DrameVo.Api.Shared.Agent;
+
+public class ExceptionModel
+{
+    public string? Message { get; set; }
+}

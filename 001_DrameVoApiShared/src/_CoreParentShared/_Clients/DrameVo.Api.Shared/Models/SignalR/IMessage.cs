@@ -1,0 +1,5 @@
+namespace DrameVo.Api.Shared;
+
+public interface IMessage
+{
+}
