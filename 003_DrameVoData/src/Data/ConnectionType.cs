@@ -160,6 +160,11 @@ public enum ConnectionType
 	[Description("WordPress")]
 	[HasStatistics(true)]
 	WordPress = 46,
+
+	AlertOps = 47,
+
+	[Description("ConnectWise Automate")]
+	ConnectWiseAutomate = 48,
 }
 
 public static class HttpMethods

@@ -40,9 +40,9 @@ public class DocumentConversionJobSpecification
 
 		switch (SaveAsType)
 		{
-			case SaveAsType.DOCX:
-			case SaveAsType.HTML:
-			case SaveAsType.PDF:
+			case SaveAsType.Docx:
+			case SaveAsType.Html:
+			case SaveAsType.Pdf:
 				break;
 			default:
 				{

@@ -32,4 +32,10 @@ public enum ReportScheduleStopOn
 	[System.ComponentModel.DataAnnotations.Display(Name = "Stop (System Error)")]
 	[System.ComponentModel.Description("Stop on System Error")]
 	StopSystemError = 9,
+	OnAny = 10,
+	OnRuntimeException = 11,
+	OnValidationError = 12,
+	OnInvalidFilters = 13,
+	OnDatabaseError = 14,
+	OnScriptProcessingError = 15,
 }

@@ -83,7 +83,7 @@ namespace DrameVo.Data.Extensions
         /// leave the reference unresolved rather than silently take the wrong report's value).
         /// </returns>
         public static CachedValue ResolveAccessible(
-            IEnumerable<CachedValue> sameNameCandidates,
+            this IEnumerable<CachedValue> sameNameCandidates,
             int reportScheduleId)
         {
             ArgumentNullException.ThrowIfNull(sameNameCandidates);
@@ -154,7 +154,7 @@ namespace DrameVo.Data.Extensions
         /// Returns <see langword="true"/> when the value's string form parses cleanly as
         /// <paramref name="valueType"/>, <see langword="false"/> otherwise.
         /// </summary>
-        public static bool CanParseAs(string value, CachedValueType valueType)
+        public static bool CanParseAs(this string value, CachedValueType valueType)
         {
             try { ParseAs(value, valueType); return true; }
             catch (FormatException) { return false; }

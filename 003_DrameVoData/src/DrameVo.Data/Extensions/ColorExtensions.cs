@@ -66,7 +66,7 @@ namespace DrameVo.Data.Extensions
         /// <exception cref="FormatException">
         /// Thrown when the text cannot be parsed as a valid color name or hex value.
         /// </exception>
-        public static Color? FromText(string? text)
+        public static Color? FromText(this string? text)
         {
             if (text == null) return null;
 

@@ -1,3 +1,4 @@
+using DrameVo.Data.Attributes;
 using DrameVo.Data.Constants;
 using Newtonsoft.Json.Linq;
 using System.Collections.ObjectModel;
@@ -211,7 +212,7 @@ namespace DrameVo.Data.Extensions
         {
             return Enum.GetValues<DrameVoHelpTopic>()
                 .Cast<DrameVoHelpTopic>()
-                .Where(t => t != DrameVoHelpTopic.DoNotUseNone)
+                .Where(t => t != DrameVoHelpTopic.None)
                 .Where(t => !t.IsDeprecated())
                 .Where(t =>
                 {

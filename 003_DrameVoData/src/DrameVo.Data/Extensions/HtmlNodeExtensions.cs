@@ -492,7 +492,7 @@ public static class HtmlNodeExtensions
             {
                 if (topBorder.Val == null)
                     throw new InvalidOperationException("TopBorder.Val is null");
-                if (topBorder.Val.Value == BorderValues.Dash)
+                if (topBorder.Val.Value == BorderValues.Dashed)
                     node.SetStyle("border-top-style:dashed");
                 else if (topBorder.Val.Value == BorderValues.Single)
                     node.SetStyle("border-top-style:solid");
@@ -512,7 +512,7 @@ public static class HtmlNodeExtensions
             {
                 if (leftBorder.Val == null)
                     throw new InvalidOperationException("LeftBorder.Val is null");
-                if (leftBorder.Val.Value == BorderValues.Dash)
+                if (leftBorder.Val.Value == BorderValues.Dashed)
                     node.SetStyle("border-left-style:dashed");
                 else if (leftBorder.Val.Value == BorderValues.Single)
                     node.SetStyle("border-left-style:solid");
@@ -532,7 +532,7 @@ public static class HtmlNodeExtensions
             {
                 if (bottomBorder.Val == null)
                     throw new InvalidOperationException("BottomBorder.Val is null");
-                if (bottomBorder.Val.Value == BorderValues.Dash)
+                if (bottomBorder.Val.Value == BorderValues.Dashed)
                     node.SetStyle("border-bottom-style:dashed");
                 else if (bottomBorder.Val.Value == BorderValues.Single)
                     node.SetStyle("border-bottom-style:solid");
@@ -552,7 +552,7 @@ public static class HtmlNodeExtensions
             {
                 if (rightBorder.Val == null)
                     throw new InvalidOperationException("RightBorder.Val is null");
-                if (rightBorder.Val.Value == BorderValues.Dash)
+                if (rightBorder.Val.Value == BorderValues.Dashed)
                     node.SetStyle("border-right-style:dashed");
                 else if (rightBorder.Val.Value == BorderValues.Single)
                     node.SetStyle("border-right-style:solid");
@@ -572,7 +572,7 @@ public static class HtmlNodeExtensions
             {
                 if (insideHorizontalBorder.Val == null)
                     throw new InvalidOperationException("InsideHorizontalBorder.Val is null");
-                string insideHorizontalBorderStyle = insideHorizontalBorder.Val.Value == BorderValues.Dash
+                string insideHorizontalBorderStyle = insideHorizontalBorder.Val.Value == BorderValues.Dashed
                     ? "dashed"
                     : insideHorizontalBorder.Val.Value == BorderValues.Single
                         ? "solid"
@@ -606,7 +606,7 @@ public static class HtmlNodeExtensions
             {
                 if (insideVerticalBorder.Val == null)
                     throw new InvalidOperationException("InsideVerticalBorder.Val is null");
-                string insideVerticalBorderStyle = insideVerticalBorder.Val.Value == BorderValues.Dash
+                string insideVerticalBorderStyle = insideVerticalBorder.Val.Value == BorderValues.Dashed
                     ? "dashed"
                     : insideVerticalBorder.Val.Value == BorderValues.Single
                         ? "solid"

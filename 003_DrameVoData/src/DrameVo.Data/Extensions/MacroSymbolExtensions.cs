@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Reflection;
 using DrameVo.Data.Attributes;
-using DrameVo.Data.Models.Docmagic;
 
 namespace DrameVo.Data.Extensions;
 

@@ -4,7 +4,7 @@ using System.Net.Mime;
 using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using NotificationAttachment = DrameVo.Data.Models.NotificationAttachment;
+using NotificationAttachment = DrameVo.Data.NotificationAttachment;
 
 namespace DrameVo.Data.Extensions;
 

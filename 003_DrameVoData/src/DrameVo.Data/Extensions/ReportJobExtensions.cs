@@ -4,7 +4,7 @@ using DrameVo.Data.Enums;
 using Newtonsoft.Json;
 using DrameVo.Data.Extensions;
 using System.Text.Json;
-using ReportJob = DrameVo.Data.Models.ReportJob;
+using ReportJob = DrameVo.Data.ReportJob;
 using MacroVariableDetails = DrameVo.Data.Extensions.MacroVariableDetails;
 using MacroVariableRepresentation = DrameVo.Data.Extensions.MacroVariableRepresentation;
 

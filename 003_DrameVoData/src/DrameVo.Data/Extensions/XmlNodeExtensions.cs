@@ -84,7 +84,7 @@ public static partial class XmlNodeExtensions
     {
         ArgumentNullException.ThrowIfNull( p, nameof( p ) );
 
-        if ( !p.Descendants<Text>().All( text => string.IsNullOrEmpty( text.InnerText ) ) )
+        if ( !p.Descendants<A.Text>().All( text => string.IsNullOrEmpty( text.InnerText ) ) )
         {
             // not empty
             return;
@@ -521,6 +521,30 @@ public static partial class XmlNodeExtensions
         }
 
         return null;
+    }
+
+    /// <summary>
+    /// Gets this node if it is of type T, or else its nearest ancestor of type T.
+    /// </summary>
+    /// <typeparam name="T">The expected type of the node.</typeparam>
+    /// <param name="node">The node we're starting the search from.</param>
+    /// <returns>The node or ancestor of type T, if it exists, otherwise <code>null</code>.</returns>
+    public static T? MostRecentAncestor<T>( this OpenXmlElement node )
+        where T : OpenXmlElement
+    {
+        return (T?)node.MostRecentAncestor( [typeof( T )] );
+    }
+
+    /// <summary>
+    /// Gets the node's first descendant of type T, in document order.
+    /// </summary>
+    /// <typeparam name="T">The expected type of the descendant.</typeparam>
+    /// <param name="node">The node whose descendants are searched.</param>
+    /// <returns>The first descendant of type T, if it exists, otherwise <code>null</code>.</returns>
+    public static T? FirstDescendant<T>( this OpenXmlElement node )
+        where T : OpenXmlElement
+    {
+        return node.Descendants<T>().FirstOrDefault();
     }
 
     /// <summary>

@@ -2,7 +2,6 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 using Point = System.Drawing.Point;
-using Version = DocumentFormat.OpenXml.Office2013.Word.Version;
 
 namespace DrameVo.Data.Helpers;
 

@@ -2,5 +2,5 @@ namespace DrameVo.Data.Interfaces;
 
 public interface IHasExecutionResult
 {
-    ExecutionResult? ExecutionResult { get; }
+    ExecutionResult ExecutionResult { get; }
 }

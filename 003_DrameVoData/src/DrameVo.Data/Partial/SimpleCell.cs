@@ -26,8 +26,8 @@ public class SimpleCell
   public SimpleCellHyperlinkConfiguration HyperlinkConfiguration { get; set; }
   public SimpleCellImageConfiguration ImageConfiguration { get; set; }
   public bool HasImage => ImageConfiguration != null;
-  public (int Row, int Column) AbsolutePosition { get; set; } = (-1, -1);
-  public (int RowOffset, int ColumnOffset) RelativePosition { get; set; } = (-1, -1);
+  public (int Row, int Col) AbsolutePosition { get; set; } = (-1, -1);
+  public (int Row, int Col) RelativePosition { get; set; } = (-1, -1);
   public int WidthPixels { get; set; } = OfficeUnitsHelper.DefaultColumnWidthPixels;
   public int GridSpan { get; set; } = 1;
   public SimpleCellVerticalMerge VerticalMerge { get; set; } = SimpleCellVerticalMerge.None;

@@ -245,7 +245,7 @@ public class ReportJob : NamedItem, IHasExecutionResult
 	[JsonIgnore]
 	public bool ScheduleTypeIsReportStudio => ReportScheduleType switch
 	{
-		ReportScheduleType.HtmlDocument or ReportScheduleType.RmScriptDocument or ReportScheduleType.ReportStudio => true,
+		ReportScheduleType.HtmlDocumentJob or ReportScheduleType.RmScriptDocumentJob or ReportScheduleType.ReportStudio => true,
 		_ => false
 	};
 

@@ -3,7 +3,7 @@ using DrameVo.Data.Extensions;
 using System.Collections;
 using System.Drawing;
 
-namespace DrameVo.Data;
+namespace DrameVo.Data.ReportJobVariables;
 
 [Serializable()]
 public class ReportJobVariables : IEnumerable<KeyValuePair<string, string>>

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using DrameVo.Data.Models.Users;
 using Microsoft.EntityFrameworkCore;
 namespace DrameVo.Data;
 

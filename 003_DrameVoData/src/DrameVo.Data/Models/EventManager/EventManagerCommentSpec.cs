@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using DrameVo.Data.Enums.AlertMagic;
-using DrameVo.Data.Models.Users;
 using Microsoft.EntityFrameworkCore;
 
 namespace DrameVo.Data;

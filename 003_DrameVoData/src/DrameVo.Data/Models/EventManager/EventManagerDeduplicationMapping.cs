@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using DrameVo.Data.Models.Users;
 using Microsoft.EntityFrameworkCore;
 
 namespace DrameVo.Data;

@@ -1,4 +1,3 @@
-using DrameVo.Data.Models.Users;
 using Microsoft.EntityFrameworkCore;
 
 namespace DrameVo.Data;

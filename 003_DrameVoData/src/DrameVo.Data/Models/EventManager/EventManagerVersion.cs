@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using DrameVo.Data.Models.Users;
 using Microsoft.EntityFrameworkCore;
 
 namespace DrameVo.Data;

@@ -1,8 +1,6 @@
-using Jira.Api.Exceptions;
 using Jira.Api.Interfaces;
 using Jira.Api.Models;
 using DrameVo.Data.Exceptions;
-using DrameVo.Data.Services;
 using System.Security.Authentication;
 
 namespace DrameVo.Data.Extensions

@@ -6,7 +6,7 @@ namespace DrameVo.Data.Extensions
         {
             return job?.JobType switch
             {
-                nameof(HtmlExecutableJob) or nameof(ReportBatchJobExecutableJob) or nameof(RmScriptExecutableJob) or nameof(DataMagicSyncExecutionJob) => true,
+                nameof(JobType.HtmlExecutableJob) or nameof(JobType.ReportBatchJobExecutableJob) or nameof(JobType.RmScriptExecutableJob) or nameof(JobType.DataMagicSyncExecutionJob) => true,
                 _ => false,
             };
         }

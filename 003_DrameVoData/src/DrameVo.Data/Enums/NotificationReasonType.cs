@@ -1,0 +1,8 @@
+namespace DrameVo.Data.Enums;
+
+/// <summary>
+/// The reason a Notification was created.
+/// </summary>
+public enum NotificationReasonType
+{
+}

@@ -1,0 +1,11 @@
+namespace DrameVo.Data;
+
+/// <summary>
+/// How and when a Pro entitlement expires.
+/// </summary>
+public enum SubscriptionProExpiry
+{
+    NonExpiring,
+    SubscriptionEnd,
+    Monthly
+}

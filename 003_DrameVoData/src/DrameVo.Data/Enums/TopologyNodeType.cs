@@ -1,0 +1,11 @@
+namespace DrameVo.Data;
+
+/// <summary>
+/// The type of LogicMonitor topology entity.
+/// </summary>
+public enum TopologyNodeType
+{
+    Device,
+    Group,
+    Service
+}

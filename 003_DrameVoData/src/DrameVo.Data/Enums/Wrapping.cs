@@ -1,0 +1,8 @@
+namespace DrameVo.Data;
+
+/// <summary>
+/// How text wraps around an image.
+/// </summary>
+public enum Wrapping
+{
+}

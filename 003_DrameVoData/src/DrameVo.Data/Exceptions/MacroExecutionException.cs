@@ -1,0 +1,6 @@
+namespace DrameVo.Data.Exceptions;
+
+/// <summary>
+/// A macro could not be executed.
+/// </summary>
+public class MacroExecutionException(string message) : Exception(message);

@@ -1,0 +1,67 @@
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DrameVo.Data.Extensions;
+using A = DocumentFormat.OpenXml.Drawing;
+using C = DocumentFormat.OpenXml.Drawing.Charts;
+using P = DocumentFormat.OpenXml.Presentation;
+
+namespace DrameVo.Tests.DataLogic;
+
+public class XmlNodeExtensionsTests
+{
+    [Fact]
+    public void GetChartById_FindsTheChartWhoseGraphicFrameCarriesTheDescription()
+    {
+        using var stream = new MemoryStream();
+        using var presentation = PresentationDocument.Create(stream, PresentationDocumentType.Presentation);
+        var slidePart = presentation.AddPresentationPart().AddNewPart<SlidePart>();
+        var costsChart = slidePart.AddNewPart<ChartPart>("rIdCosts");
+        var salesChart = slidePart.AddNewPart<ChartPart>("rIdSales");
+        slidePart.Slide = new P.Slide(new P.CommonSlideData(new P.ShapeTree(
+            ChartFrame(2, "Costs", "rIdCosts"),
+            ChartFrame(3, "Sales", "rIdSales"))));
+
+        Assert.Same(salesChart, slidePart.GetChartById("Sales"));
+        Assert.Same(costsChart, slidePart.GetChartById("Costs"));
+        Assert.Null(slidePart.GetChartById("Profit"));
+    }
+
+    [Fact]
+    public void MostRecentAncestorAndFirstDescendant_FindTheNearestElementOfTheType()
+    {
+        var paragraphProperties = new A.ParagraphProperties();
+        var text = new A.Text("cell");
+        var table = new A.Table(new A.TableRow(new A.TableCell(new A.TextBody(new A.Paragraph(paragraphProperties, new A.Run(text))))));
+
+        Assert.Same(table, text.MostRecentAncestor<A.Table>());
+        Assert.Same(table, table.MostRecentAncestor<A.Table>());
+        Assert.Null(text.MostRecentAncestor<A.Run>()?.MostRecentAncestor<P.GraphicFrame>());
+        Assert.Same(paragraphProperties, table.FirstDescendant<A.ParagraphProperties>());
+        Assert.Null(text.FirstDescendant<A.Run>());
+    }
+
+    [Fact]
+    public void HideWhenEmpty_SpacesEmptyParagraphsOutsideTablesOnly()
+    {
+        var looseParagraph = new A.Paragraph(new A.ParagraphProperties(), new A.Run(new A.Text("")));
+        var cellParagraph = new A.Paragraph(new A.ParagraphProperties(), new A.Run(new A.Text("")));
+        _ = new A.Table(new A.TableRow(new A.TableCell(new A.TextBody(cellParagraph))));
+
+        looseParagraph.HideWhenEmpty();
+        cellParagraph.HideWhenEmpty();
+
+        Assert.Equal(14, looseParagraph.FirstDescendant<A.ParagraphProperties>()!.GetFirstChild<A.LineSpacing>()!.SpacingPoints!.Val!.Value);
+        Assert.Null(cellParagraph.FirstDescendant<A.LineSpacing>());
+    }
+
+    private static P.GraphicFrame ChartFrame(uint id, string description, string chartPartId)
+    {
+        return new P.GraphicFrame(
+            new P.NonVisualGraphicFrameProperties(
+                new P.NonVisualDrawingProperties { Id = id, Name = $"Chart {id}", Description = description },
+                new P.NonVisualGraphicFrameDrawingProperties(),
+                new P.ApplicationNonVisualDrawingProperties()),
+            new P.Transform(),
+            new A.Graphic(new A.GraphicData(new C.ChartReference { Id = chartPartId }) { Uri = "http://schemas.openxmlformats.org/drawingml/2006/chart" }));
+    }
+}
