@@ -13,7 +13,6 @@ using System.Web;
 using DrameVo.Api.Extensions;
 using DrameVo.Api.Exceptions;
 using PanoramicData.OData.Client.Exceptions;
-using static DrameVo.Api.Extensions.MSODataClientExtensions;
 
 namespace DrameVo.Api
 {
@@ -35,7 +34,7 @@ namespace DrameVo.Api
             {
                 string functionName = logType switch
                 {
-                    ElasticSearchLogType.PayloadActivityLogs => "GetPayloadLogs",
+                    ElasticSearchLogType.Payload => "GetPayloadLogs",
                     _ => throw new ArgumentOutOfRangeException(nameof(logType), logType, null)
                 };
                 (bool includeTrace, bool includeDebug, bool includeInformation, bool includeWarning, bool includeError, bool includeCritical) = ConvertLogLevelsToFlags(logLevels);

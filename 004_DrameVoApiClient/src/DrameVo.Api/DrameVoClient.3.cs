@@ -131,7 +131,7 @@ namespace DrameVo.Api
             }
         }
 
-        public async Task<Stream> DownloadFileAsync(string filename, CancellationToken cancellationToken = default) => await DownloadFileAsync(filename, FileType.File, cancellationToken).ConfigureAwait(false);
+        public async Task<Stream> DownloadFileAsync(string filename, CancellationToken cancellationToken = default) => await DownloadFileAsync(filename, FileType.Original, cancellationToken).ConfigureAwait(false);
 
         public async Task<Stream> DownloadFileAsync(string filename, FileType fileType, CancellationToken cancellationToken = default)
         {

@@ -115,6 +115,7 @@ public partial class DrameVoClient : IDisposable
 
   public async Task<AgentRequest> GetAgentResponseAsync(AgentRequest agentRequest, CancellationToken cancellationToken)
   {
+    NotificationActionAsync? agentResponseAction = null;
     try
     {
       if (agentRequest.TimeoutMs > _maxAgentResponseTimespan.TotalMilliseconds)
@@ -125,7 +126,7 @@ public partial class DrameVoClient : IDisposable
       var id = agentRequest.Id.ToString();
       var updateReceived = false;
 
-      await SubscribeAsync(_ =>
+      await SubscribeAsync(agentResponseAction = _ =>
                            {
                              updateReceived = true;
                              return Task.CompletedTask;
@@ -167,7 +168,7 @@ public partial class DrameVoClient : IDisposable
     }
     finally
     {
-      Unsubscribe(_ => Task.CompletedTask,
+      Unsubscribe(agentResponseAction!,
                   NotificationSubject.AgentRequest,
                   NotificationType.AgentResponse,
                   agentRequest.Id.ToString());
@@ -643,21 +644,21 @@ public partial class DrameVoClient : IDisposable
           "GetDataMagicSyncLogs",
         ElasticSearchLogType.DataMagicSyncExecution =>
           "GetDataMagicSyncExecutionLogs",
-        ElasticSearchLogType.ReportBatchJob =>
+        ElasticSearchLogType.BatchJob =>
           "GetBatchJobLogs",
-        ElasticSearchLogType.ReportConnection =>
+        ElasticSearchLogType.Connection =>
           "GetConnectionLogs",
-        ElasticSearchLogType.ReportJob =>
+        ElasticSearchLogType.Job =>
           "GetJobLogs",
-        ElasticSearchLogType.ReportNotification =>
+        ElasticSearchLogType.Notification =>
           "GetNotificationLogs",
-        ElasticSearchLogType.ReportReportJob =>
+        ElasticSearchLogType.ReportJob =>
           "GetReportJobLogs",
-        ElasticSearchLogType.ReportSchedule =>
+        ElasticSearchLogType.Schedule =>
           "GetScheduleLogs",
-        ElasticSearchLogType.ReportTenant =>
+        ElasticSearchLogType.Tenant =>
           "GetTenantLogs",
-        ElasticSearchLogType.ReportWorker =>
+        ElasticSearchLogType.Worker =>
           "GetWorkerLogs",
         _ =>
           throw new ArgumentOutOfRangeException(nameof(logType), logType, null)

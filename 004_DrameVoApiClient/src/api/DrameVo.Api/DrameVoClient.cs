@@ -1,6 +1,4 @@
 using DrameVo.Api.Extensions;
-using DrameVo.Api.Hubs;
-using DrameVo.Api.Polly;
 using DrameVo.Data;
 using Microsoft.AspNetCore.SignalR.Client;
 using PanoramicData.OData.Client;

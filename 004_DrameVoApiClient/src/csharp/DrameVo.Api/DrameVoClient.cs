@@ -17,9 +17,6 @@ using Microsoft.Extensions.Logging.Abstractions;
 using PanoramicData.OData.Client;
 using PanoramicData.OData.Client.Exceptions;
 using AuthMechanism = DrameVo.Api.Shared.AuthMechanism;
-using Filter = DrameVo.Api.Shared.Filter;
-using OrderBy = DrameVo.Api.Shared.OrderBy;
-using OrderBys = DrameVo.Api.Shared.OrderBys;
 using Person = DrameVo.Data.Person;
 
 namespace DrameVo.Api;
@@ -51,7 +48,7 @@ public partial class DrameVoClient : IDisposable
 
 		Configuration.Validate(_drameVoClientOptions);
 
-		_httpClient = new(_sharedHttpMessageHandler, false)
+		_httpClient = new(new MessageHandler(_sharedHttpMessageHandler, _drameVoClientOptions, _logger), false)
 		{
 				BaseAddress = new($"{_drameVoClientOptions.Url}/odata/", UriKind.Absolute),
 				Timeout = TimeSpan.FromMinutes(5),
@@ -80,10 +77,10 @@ public partial class DrameVoClient : IDisposable
 
 	public static AuthenticationHeaderValue? GetAuthenticationHeaderValue(DrameVoClientOptions drameVoClientOptions) => drameVoClientOptions.AuthMechanism switch
 	{
-			AuthMechanism.ApiTokenV1 => new("Bearer", $"v1 {drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
-			AuthMechanism.ApiTokenV2 => new("Bearer", $"v2 token:{drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
-			AuthMechanism.UsernamePasswordV2 => new("Bearer", $"v2 userpass:{Convert.ToBase64String(Encoding.UTF8.GetBytes($"{drameVoClientOptions.Username}:{drameVoClientOptions.Password}"))}"),
-			AuthMechanism.OAuth => new("Bearer", drameVoClientOptions.AccessToken),
+			AuthMechanism.V1Token => new("Bearer", $"v1 {drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
+			AuthMechanism.V2Token => new("Bearer", $"v2 token:{drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
+			AuthMechanism.V2UserPass => new("Bearer", $"v2 userpass:{Convert.ToBase64String(Encoding.UTF8.GetBytes($"{drameVoClientOptions.Username}:{drameVoClientOptions.Password}"))}"),
+			AuthMechanism.Jwt => new("Bearer", drameVoClientOptions.AccessToken),
 			AuthMechanism.Anonymous => new ("Anonymous"),
 			_ => throw new ArgumentException($"Unsupported {nameof(drameVoClientOptions.AuthMechanism)} {drameVoClientOptions.AuthMechanism}", nameof(drameVoClientOptions))
 	};
@@ -271,7 +268,12 @@ public partial class DrameVoClient : IDisposable
 			}
 
 			orderBys ??= new();
-			query = query.OrderBy(orderBys.Orders.Select(order => order.Descending ? $"{order.Property} desc" : order.Property).ToArray());
+			query = query.OrderBy(orderBys.Select(order => order.Value == OrderByDirection.Descending ? $"{order.Key} desc" : order.Key).ToArray());
+
+			if (expand is not null)
+			{
+				query = query.Expand(expand);
+			}
 
 			if (selection is not null)
 			{
@@ -279,16 +281,9 @@ public partial class DrameVoClient : IDisposable
 			}
 
 			var results = await _client.FindEntriesAsync<T>(query, cancellationToken: cancellationToken).ConfigureAwait(false);
-			return new()
-			{
-					Items = results.ToList(),
-					NextSkip = ((skip ?? 0) + (take ?? results.Count())) switch
-					{
-						var next when next < results.TotalCount => next,
-						_ => null
-					},
-					TotalCount = results.TotalCount
-			};
+			var queryResults = new QueryResults<T> { TotalCount = results.TotalCount };
+			queryResults.AddRange(results);
+			return queryResults;
 		}
 		catch (ODataClientException ex)
 		{

@@ -11,17 +11,15 @@ using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 using System.Threading.Channels;
 using System.Web;
+using DrameVo.Api.Events;
 using DrameVo.Api.Exceptions;
 using DrameVo.Api.Models;
 using DrameVo.Api.Shared;
-using DrameVo.Api.Shared.Exceptions;
-using DrameVo.Api.Shared.Models;
 using DrameVo.Data;
 using Microsoft.AspNetCore.Http.Connections;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Logging;
 using PanoramicData.OData.Client;
-using PanoramicData.OData.Client.Authorization;
 using PanoramicData.OData.Client.Exceptions;
 using Refit;
 
@@ -115,7 +113,7 @@ public partial class DrameVoClient : IDisposable
 
     private void AddSubscription(NotificationActionAsync action,
         NotificationSubject? notificationSubject,
-        NotificationType? notificationType = NotificationType.AnyAction, string? subjectId = null)
+        NotificationType? notificationType = NotificationType.All, string? subjectId = null)
     {
         var subscriptionActionKey = $"{notificationSubject}" +
                                     $":{notificationType}" +
@@ -133,7 +131,7 @@ public partial class DrameVoClient : IDisposable
 
     private bool RemoveSubscription(NotificationActionAsync action,
         NotificationSubject? notificationSubject,
-        NotificationType? notificationType = NotificationType.AnyAction, string? subjectId = null)
+        NotificationType? notificationType = NotificationType.All, string? subjectId = null)
     {
         var subscriptionActionKey = $"{notificationSubject}" +
                                     $":{notificationType}" +
@@ -148,6 +146,125 @@ public partial class DrameVoClient : IDisposable
 
         actions.Remove(action);
         return actions.Count == 0;
+    }
+
+    /// <summary>
+    /// Raised when the server revokes the session this client signed in with.
+    /// </summary>
+    public event EventHandler<SessionRevokedEventArgs>? SessionRevoked;
+
+    /// <summary>
+    /// Registers an action to run when a matching notification arrives, connecting to the
+    /// SignalR hub on first use, and subscribes to the notifications on the hub.
+    /// </summary>
+    public async Task SubscribeAsync(NotificationActionAsync action,
+        NotificationSubject? notificationSubject,
+        NotificationType? notificationType = NotificationType.All, string? subjectId = null)
+    {
+        AddSubscription(action, notificationSubject, notificationType, subjectId);
+
+        var signalRHubConnection = await GetSignalRHubConnectionAsync().ConfigureAwait(false);
+        await signalRHubConnection
+            .InvokeAsync(nameof(IDrameVoSignalRHub.SubscribeAsync), notificationSubject, notificationType,
+                string.IsNullOrWhiteSpace(subjectId) ? null : new List<string> { subjectId })
+            .ConfigureAwait(false);
+    }
+
+    /// <summary>
+    /// Removes an action registered with <see cref="SubscribeAsync"/>, and unsubscribes on the hub
+    /// when no action is left for its notifications.
+    /// </summary>
+    public void Unsubscribe(NotificationActionAsync action,
+        NotificationSubject? notificationSubject,
+        NotificationType? notificationType = NotificationType.All, string? subjectId = null)
+    {
+        using (_subscribeLock.EnterScope())
+        {
+            if (!RemoveSubscription(action, notificationSubject, notificationType, subjectId))
+            {
+                return;
+            }
+
+            _subscriptionActions.TryRemove($"{notificationSubject}:{notificationType}:{subjectId}", out _);
+        }
+
+        if (_signalRHubConnection is not { } signalRHubConnection)
+        {
+            return;
+        }
+
+        _ = signalRHubConnection
+            .InvokeAsync(nameof(IDrameVoSignalRHub.UnsubscribeAsync), notificationSubject, notificationType,
+                string.IsNullOrWhiteSpace(subjectId) ? null : new List<string> { subjectId })
+            .ContinueWith(task => _logger.LogError(task.Exception, "Failed to unsubscribe from {NotificationSubject}:{NotificationType}:{SubjectId}",
+                    notificationSubject, notificationType, subjectId),
+                TaskContinuationOptions.OnlyOnFaulted);
+    }
+
+    /// <summary>
+    /// Builds and starts the SignalR hub connection once.
+    /// </summary>
+    private async Task<HubConnection> GetSignalRHubConnectionAsync()
+    {
+        await _signalRInitSemaphore.WaitAsync().ConfigureAwait(false);
+        try
+        {
+            if (_signalRHubConnection is not null)
+            {
+                return _signalRHubConnection;
+            }
+
+            var signalRHubConnection = new HubConnectionBuilder()
+                .WithUrl($"{_drameVoClientOptions.Url}{DrameVoSignalRHubPath.Path}", options =>
+                {
+                    options.SkipNegotiation = true;
+                    options.Transports = HttpTransportType.WebSockets;
+                    options.AccessTokenProvider = () => Task.FromResult(GetAuthenticationHeaderValue(_drameVoClientOptions)?.Parameter);
+                })
+                .WithAutomaticReconnect(new SignalRRetryPolicy(_logger))
+                .Build();
+
+            signalRHubConnection.Reconnected += OnReconnectedAsync;
+            signalRHubConnection.On<SignalRNotification>(nameof(IDrameVoSignalRClient.ReceiveNotificationAsync), OnNotificationReceivedAsync);
+            signalRHubConnection.On<string>(nameof(IDrameVoSignalRClient.SessionRevokedAsync),
+                reason => SessionRevoked?.Invoke(this, new SessionRevokedEventArgs(reason)));
+
+            await signalRHubConnection.StartAsync().ConfigureAwait(false);
+            return _signalRHubConnection = signalRHubConnection;
+        }
+        finally
+        {
+            _signalRInitSemaphore.Release();
+        }
+    }
+
+    /// <summary>
+    /// Runs the actions subscribed to the notification's subject, type and subject id,
+    /// or to all of any of them (an empty part or <see cref="NotificationType.All"/>).
+    /// </summary>
+    private async Task OnNotificationReceivedAsync(SignalRNotification notification)
+    {
+        var subscriptionActionKeys = from subject in new[] { $"{notification.Subject}", string.Empty }
+                                     from type in new[] { $"{notification.Type}", $"{NotificationType.All}", string.Empty }
+                                     from subjectId in new[] { notification.SubjectId, string.Empty }
+                                     select $"{subject}:{type}:{subjectId}";
+
+        List<NotificationActionAsync> actions = [];
+        using (_subscribeLock.EnterScope())
+        {
+            foreach (var subscriptionActionKey in subscriptionActionKeys.Distinct())
+            {
+                if (_subscriptionActions.TryGetValue(subscriptionActionKey, out var keyActions))
+                {
+                    actions.AddRange(keyActions);
+                }
+            }
+        }
+
+        foreach (var action in actions)
+        {
+            await action(notification).ConfigureAwait(false);
+        }
     }
 
     /// <summary>
@@ -386,7 +503,7 @@ public partial class DrameVoClient : IDisposable
         OrderBys<T>? orderBys = null,
         Expression<Func<T, object>>? expand = null,
         Expression<Func<T, object>>? selection = null,
-        SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.DefaultTenant,
+        SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant,
         CancellationToken cancellationToken = default)
         where T : IdentifiedItem
     {

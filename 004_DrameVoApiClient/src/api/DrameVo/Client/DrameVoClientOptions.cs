@@ -26,7 +26,7 @@ public class DrameVoClientOptions
     /// </summary>
     public string? ApiTokenKey { get; set; }
 
-    public AuthMechanism AuthMechanism { get; set; } = AuthMechanism.Bearer;
+    public AuthMechanism AuthMechanism { get; set; } = AuthMechanism.Jwt;
 
     /// <summary>
     /// Email or username to connect.

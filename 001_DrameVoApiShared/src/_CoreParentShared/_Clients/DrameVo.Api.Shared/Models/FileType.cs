@@ -26,5 +26,10 @@ public enum FileType
     /// <summary>
     /// PDF generated png graph with legend in zip
     /// </summary>
-    PngZip = 5
+    PngZip = 5,
+
+    /// <summary>
+    /// One page of a file as an image
+    /// </summary>
+    PageImage = 6
 }

@@ -3,7 +3,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using DrameVo.Api.Models;
 using DrameVo.Api.Shared;
-using DrameVo.Api.Shared.Models;
 using Microsoft.Extensions.Logging;
 using Polly;
 using Polly.Extensions.Http;

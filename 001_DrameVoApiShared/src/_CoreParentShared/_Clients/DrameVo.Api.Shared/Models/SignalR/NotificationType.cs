@@ -13,5 +13,10 @@ public enum NotificationType
     /// Per-user revocation signal. Sent when that user's refresh token
     /// family has been revoked.
     /// </summary>
-    SessionRevoked
+    SessionRevoked,
+
+    /// <summary>
+    /// An agent has answered an agent request.
+    /// </summary>
+    AgentResponse
 }

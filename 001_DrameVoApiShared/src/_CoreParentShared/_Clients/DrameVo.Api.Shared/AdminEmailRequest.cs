@@ -1,0 +1,5 @@
+namespace DrameVo.Api.Shared;
+
+public class AdminEmailRequest
+{
+}
