@@ -22,7 +22,7 @@ using System.Text.Json.Serialization;
 
 namespace DrameVo.Agent.MonitorMagic
 {
-    internal class MonitorMagicEngine : INodeEngine
+    internal class MonitorMagicEngine : INodeEngine, RequestHandlers.IAgentRequestHandler
     {
         private Microsoft.Extensions.Options.IOptions<DrameVo.Agent.Config.AgentConfiguration> _agentConfigurationOptions;
         private Microsoft.EntityFrameworkCore.DbContextOptions<DrameVo.Agent.MonitorMagic.EF.NodeDbContext> _dbContextOptions;
@@ -49,7 +49,7 @@ namespace DrameVo.Agent.MonitorMagic
         public bool NodeTypesAreLoaded => _nodeTypeAssemblyAndMetadata != null;
         public async Task RunAsync(CancellationToken cancellationToken)
         {
-            var efNodeContext = new EfNodeContext(_agentConfigurationOptions, null, _loggerFactory, _snmpClient, _propertyTools.GetRootNodeProperties(), _dbContextOptions);
+            var efNodeContext = new EfNodeContext(_agentConfigurationOptions, null, _loggerFactory, _snmpClient, _propertyTools.GetRootNodeProperties(), _dbContextOptions, _connectionGuid);
             try
             {
                 _nodeTypeAssemblyAndMetadata = await _agentCompiler.CompileAsync(cancellationToken).ConfigureAwait(false);
@@ -106,7 +106,7 @@ namespace DrameVo.Agent.MonitorMagic
                 using var measurementNodeScope = efNodeContext.Logger.BeginScope("Making measurements for node {NodeId}", nodeId);
                 try
                 {
-                    await ((nodeWrapper.RunMethodInfo.Invoke(null, [efNodeContext, cancellationToken]) as Task) ?? throw new InvalidOperationException("Invoking RunMethodInfo did not result in a Task"));
+                    await ((nodeWrapper.RunMethodInfo.Invoke(null, [nodeWrapper.Context, cancellationToken]) as Task) ?? throw new InvalidOperationException("Invoking RunMethodInfo did not result in a Task"));
                 }
                 catch (Exception ex)
                 {
@@ -133,7 +133,7 @@ namespace DrameVo.Agent.MonitorMagic
                     {
                         var childMethodInfo = childNodeTypeValue.Type.GetMethod("UpdateChildrenAsync") ?? throw new FormatException("Agent Node Type " + childNodeTypeValue.Type.FullName + " is missing method UpdateChildrenAsync");
                         var nodeSet = efNodeContext.GetNodeSet(childNodeTypeValue.Type, parentNodeId, childNodeTypeValue.Metadata.RequiredDiscoveryProperties);
-                        var childTask = (childMethodInfo.Invoke(null, [nodeSet, cancellationToken]) as Task) ?? throw new InvalidOperationException($"Invoking {childNodeTypeKey}.{nameof(IMonitorMagicNode.UpdateChildrenAsync)}() resulted in no Task.");
+                        var childTask = (childMethodInfo.Invoke(null, [nodeSet, cancellationToken]) as Task) ?? throw new InvalidOperationException($"Invoking {childNodeTypeKey}.{nameof(IAgentNode.UpdateChildrenAsync)}() resulted in no Task.");
                         try
                         {
                             await childTask.ConfigureAwait(false);
@@ -185,7 +185,8 @@ namespace DrameVo.Agent.MonitorMagic
                 _nodeWrappers.Add(node.Id, new AgentNodeWrapper
                 {
                     TypeName = typeMetadata.Type.FullName ?? throw new InvalidOperationException("Type " + node.Type + " missing a full name"),
-                    Context = efNodeContext,
+                    Context = efNodeContext.CreateNew(node.Id, (await efNodeContext.GetAllNodePropertyEntitiesAsync(node.Id, cancellationToken).ConfigureAwait(false))
+                        .ToDictionary(property => property.Key, property => property.Value.ToNodeProperty<string>())),
                     RunMethodInfo = runMethodInfo,
                     MetaDataProperty = metaDataProperty
                 });
@@ -218,7 +219,7 @@ namespace DrameVo.Agent.MonitorMagic
             await dbContext.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
         }
 
-        internal async Task ExecuteRequestAsync(AgentRequest agentRequest, ILogger logger, CancellationToken cancellationToken)
+        public async Task ExecuteRequestAsync(AgentRequest agentRequest, ILogger logger, CancellationToken cancellationToken)
         {
             if (agentRequest.Type != AgentRequestType.MonitorMagic)
             {

@@ -43,7 +43,7 @@ namespace DrameVo.Agent.Config
             {
                 Url = ApiUrl.ToString(),
                 AccessToken = authenticationResponse.AccessToken,
-                AuthMechanism = AuthMechanism.JwtToken
+                AuthMechanism = AuthMechanism.Jwt
             };
         }
 

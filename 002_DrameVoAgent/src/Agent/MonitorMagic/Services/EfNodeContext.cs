@@ -23,6 +23,7 @@ internal class EfNodeContext : INodeContext
 	private readonly ISnmpClient snmpClient;
 	private readonly IReadOnlyDictionary<string, NodePropertyBase> nodeProperties;
 	private readonly DbContextOptions<NodeDbContext>? nodeDbContextOptions;
+	private readonly Guid nodeId;
 
 	/// <summary>
 	/// Initializes a new instance of the <see cref="EfNodeContext"/> class.
@@ -33,7 +34,8 @@ internal class EfNodeContext : INodeContext
 		ILoggerFactory loggerFactory,
 		ISnmpClient snmpClient,
 		IReadOnlyDictionary<string, NodePropertyBase> properties,
-		DbContextOptions<NodeDbContext>? nodeDbContextOptions)
+		DbContextOptions<NodeDbContext>? nodeDbContextOptions,
+		Guid nodeId)
 	{
 		this.agentConfigurationOptions = agentConfigurationOptions;
 		this.node = node;
@@ -41,6 +43,7 @@ internal class EfNodeContext : INodeContext
 		this.snmpClient = snmpClient;
 		this.nodeProperties = properties;
 		this.nodeDbContextOptions = nodeDbContextOptions;
+		this.nodeId = nodeId;
 
 		Logger = this.loggerFactory.CreateLogger<EfNodeContext>();
 	}
@@ -67,9 +70,17 @@ internal class EfNodeContext : INodeContext
 	}
 
 	/// <inheritdoc />
-	public INodeContext CreateNew(Dictionary<string, NodePropertyBase> properties)
+	public INodeContext CreateNew(IReadOnlyDictionary<string, NodePropertyBase> properties)
 	{
-		return new EfNodeContext(agentConfigurationOptions, node, loggerFactory, snmpClient, properties, nodeDbContextOptions);
+		return CreateNew(nodeId, properties);
+	}
+
+	/// <summary>
+	/// Creates the context of the node with the given id and properties.
+	/// </summary>
+	internal INodeContext CreateNew(Guid newNodeId, IReadOnlyDictionary<string, NodePropertyBase> properties)
+	{
+		return new EfNodeContext(agentConfigurationOptions, node, loggerFactory, snmpClient, properties, nodeDbContextOptions, newNodeId);
 	}
 
 	/// <inheritdoc />
@@ -206,7 +217,7 @@ internal class EfNodeContext : INodeContext
 	}
 
 	/// <inheritdoc />
-	public async Task StoreMetricsAsync(Guid nodeId, Dictionary<string, object> dictionary, CancellationToken cancellationToken)
+	public async Task StoreMetricsAsync(IReadOnlyDictionary<string, object> dictionary, CancellationToken cancellationToken)
 	{
 		using NodeDbContext nodeDbContext = new NodeDbContext(nodeDbContextOptions);
 
@@ -267,7 +278,7 @@ internal class EfNodeContext : INodeContext
 		{
 			foreach (NodePropertyEntity np in
 				 await nodeDbContext.NodeProperties
-				 .Where(np => np.NodeId == nodeId && np.Inheritance == PropertyInheritance.DirectAndDescendants)
+				 .Where(np => np.NodeId == nodeId && np.Inheritance == NodePropertyInheritanceType.Descendants)
 				 .AsNoTracking()
 				 .ToListAsync(cancellationToken).ConfigureAwait(false))
 			{
@@ -279,7 +290,7 @@ internal class EfNodeContext : INodeContext
 			foreach (NodePropertyEntity np in
 				 await nodeDbContext.NodeProperties
 				 .Where(np => np.NodeId == nodeId &&
-					 (np.Inheritance == PropertyInheritance.DirectAndDescendants || np.Inheritance == PropertyInheritance.Direct))
+					 (np.Inheritance == NodePropertyInheritanceType.Descendants || np.Inheritance == NodePropertyInheritanceType.ChildOnly))
 				 .AsNoTracking()
 				 .ToListAsync(cancellationToken).ConfigureAwait(false))
 			{

@@ -28,8 +28,8 @@ public static class NodePropertyBaseExtensions
                 NodeProperty<List<long>> => NodePropertyType.LongList,
                 NodeProperty<long?> => NodePropertyType.NullableLong,
                 NodeProperty<List<long?>> => NodePropertyType.NullableLongList,
-                NodeProperty<string> => NodePropertyType.String,
-                NodeProperty<List<string>> => NodePropertyType.StringList,
+                NodeProperty<string> => NodePropertyType.NullableString,
+                NodeProperty<List<string>> => NodePropertyType.NullableStringList,
                 NodeProperty<IPAddress> => NodePropertyType.IpAddress,
                 NodeProperty<SnmpCredentials> => NodePropertyType.SnmpCredentials,
                 NodeProperty<JsonDocument> => NodePropertyType.JsonDocument,
@@ -145,7 +145,7 @@ public static class NodePropertyBaseExtensions
             Unit = nodeProperty.Unit,
             InheritanceChildType = nodeProperty.InheritanceChildType
         },
-        NodePropertyType.String => typeof(T) == typeof(IPAddress)
+        NodePropertyType.NullableString => typeof(T) == typeof(IPAddress)
             ? new NodeProperty<IPAddress>
             {
                 Inheritance = nodeProperty.Inheritance,
@@ -174,7 +174,7 @@ public static class NodePropertyBaseExtensions
             Unit = nodeProperty.Unit,
             InheritanceChildType = nodeProperty.InheritanceChildType
         },
-        NodePropertyType.StringList => new NodeProperty<List<string>>
+        NodePropertyType.NullableStringList => new NodeProperty<List<string>>
         {
             Inheritance = nodeProperty.Inheritance,
             Value = JsonSerializer.Deserialize<List<string>>(nodeProperty.Value ?? throw new FormatException("Missing string list property value"), _jsonSerializerOptions) ?? throw new FormatException("Could not parse nullable string list"),

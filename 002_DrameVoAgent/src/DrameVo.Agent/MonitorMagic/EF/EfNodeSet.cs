@@ -66,8 +66,8 @@ internal class EfNodeSet<T> : INodeSet
         }
 
         var nodeProperty = isDirectChild
-            ? await nodeDbContext.NodeProperties.AsNoTracking().FirstOrDefaultAsync(np => np.NodeId == nodeId && np.Name == propertyName && (np.Inheritance == NodePropertyInheritance.DaughterMarried || np.Inheritance == NodePropertyInheritance.FirstGeneration), cancellationToken).ConfigureAwait(false)
-            : await nodeDbContext.NodeProperties.AsNoTracking().FirstOrDefaultAsync(np => np.NodeId == nodeId && np.Name == propertyName && np.Inheritance == NodePropertyInheritance.DaughterMarried, cancellationToken).ConfigureAwait(false);
+            ? await nodeDbContext.NodeProperties.AsNoTracking().FirstOrDefaultAsync(np => np.NodeId == nodeId && np.Name == propertyName && (np.Inheritance == NodePropertyInheritanceType.Descendants || np.Inheritance == NodePropertyInheritanceType.ChildOnly), cancellationToken).ConfigureAwait(false)
+            : await nodeDbContext.NodeProperties.AsNoTracking().FirstOrDefaultAsync(np => np.NodeId == nodeId && np.Name == propertyName && np.Inheritance == NodePropertyInheritanceType.Descendants, cancellationToken).ConfigureAwait(false);
 
         if (nodeProperty == null)
         {

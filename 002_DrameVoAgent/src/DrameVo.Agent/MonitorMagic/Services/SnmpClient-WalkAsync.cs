@@ -48,7 +48,8 @@ internal partial class SnmpClient
 
     private OidDefinitionAndValue GetOidAndValue(Variable v)
     {
-        _ = MibEntitiesByOid.TryGetValue(v.Id.ToString(), out var mibEntity);
+        var oid = Sanitize(v.Id.ToString());
+        _ = MibEntitiesByOid.TryGetValue(oid, out var mibEntity) || MibEntitiesByOid.TryGetValue(oid[..oid.LastIndexOf('.')], out mibEntity);
         return new OidDefinitionAndValue()
         {
             Oid = v.Id.ToString(),

@@ -519,7 +519,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                 return null;
             }
 
-            _ = MibEntitiesByOid.TryGetValue(oid, out var mibEntity);
+            _ = MibEntitiesByOid.TryGetValue(oid, out var mibEntity) || MibEntitiesByOid.TryGetValue(oid[..oid.LastIndexOf('.')], out mibEntity);
             return new OidDefinitionAndValue()
             {
                 Oid = oid,

@@ -21,7 +21,7 @@ internal class NodeDbContext : DbContext
 
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
     {
-        optionsBuilder.UseSqlite($"Data Source={Path.Join("Data", "nodes.db")}");
+        if (optionsBuilder.IsConfigured == false) optionsBuilder.UseSqlite($"Data Source={Path.Join("Data", "nodes.db")}");
     }
 
     public async Task EnsureCreatedAsync(Guid rootNodeId, CancellationToken cancellationToken)

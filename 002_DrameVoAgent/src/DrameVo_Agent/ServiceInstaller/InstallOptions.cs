@@ -1,0 +1,9 @@
+namespace DrameVo.Agent.ServiceInstaller
+{
+    /// <summary>
+    /// Options for installing the service.
+    /// </summary>
+    public class InstallOptions
+    {
+    }
+}

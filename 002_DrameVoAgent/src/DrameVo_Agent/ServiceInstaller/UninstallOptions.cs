@@ -1,0 +1,9 @@
+namespace DrameVo.Agent.ServiceInstaller
+{
+    /// <summary>
+    /// Options for uninstalling the service.
+    /// </summary>
+    public class UninstallOptions
+    {
+    }
+}
