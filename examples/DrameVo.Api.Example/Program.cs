@@ -38,6 +38,6 @@ if (agentResponse.Exception is not null)
     return 1;
 }
 
-var response = agentResponse.AgentResponseType == AgentResponseType.Scalar ? agentResponse.ResponseScalar : agentResponse.ResponseRowsJson;
+var response = agentResponse.AgentResponseType == AgentResponseType.Table ? agentResponse.ResponseRowsJson : agentResponse.ResponseScalar;
 Console.WriteLine($"Response ({agentResponse.AgentResponseType}): {response}");
 return 0;
