@@ -134,6 +134,7 @@ namespace DrameVo.Agent.MonitorMagic
                         var childMethodInfo = childNodeTypeValue.Type.GetMethod("UpdateChildrenAsync") ?? throw new FormatException("Agent Node Type " + childNodeTypeValue.Type.FullName + " is missing method UpdateChildrenAsync");
                         var nodeSet = efNodeContext.GetNodeSet(childNodeTypeValue.Type, parentNodeId, childNodeTypeValue.Metadata.RequiredDiscoveryProperties);
                         var childTask = (childMethodInfo.Invoke(null, [nodeSet, cancellationToken]) as Task) ?? throw new InvalidOperationException($"Invoking {childNodeTypeKey}.{nameof(IAgentNode.UpdateChildrenAsync)}() resulted in no Task.");
+                        var (discoveryResult, discoveryDetails) = (NodeDiscoveryResult.Success, string.Empty);
                         try
                         {
                             await childTask.ConfigureAwait(false);
@@ -141,7 +142,9 @@ namespace DrameVo.Agent.MonitorMagic
                         catch (Exception ex)
                         {
                             efNodeContext.Logger.LogError(ex, "Error updating children of node {NodeId} for node type {NodeType}: {Message}", parentNodeId, childNodeTypeKey, ex.Message);
+                            (discoveryResult, discoveryDetails) = (NodeDiscoveryResult.Failed, ex.Message);
                         }
+                        await efNodeContext.StoreNodeDiscoveryAsync(parentNodeId, childNodeTypeKey, discoveryResult, discoveryDetails, cancellationToken).ConfigureAwait(false);
                     }
                 }
             }
@@ -207,7 +210,6 @@ namespace DrameVo.Agent.MonitorMagic
                     existingProperty.InheritanceChildType = property.InheritanceChildType;
                     existingProperty.Unit = property.Unit;
                     existingProperty.Description = property.Description;
-                    existingProperty.CreatedDateTimeUtc = property.CreatedDateTimeUtc;
                     existingProperty.LastModifiedDateTimeUtc = property.LastModifiedDateTimeUtc;
                     dbContext.NodeProperties.Update(existingProperty);
                 }
@@ -243,7 +245,7 @@ namespace DrameVo.Agent.MonitorMagic
                 "NodeList" => ExecuteNodeListRequest(requestDictionary),
                 "NodePropertyList" => await ExecuteNodePropertiesRequestAsync(requestDictionary, cancellationToken),
                 "NodeTypeMetadata" => ExecuteNodTypeMetadataRequest(requestDictionary),
-                "NodeGraphData" => ExecuteNodeGraphDataRequest(requestDictionary),
+                "NodeGraphData" => await ExecuteNodeGraphDataRequestAsync(requestDictionary, cancellationToken),
                 "IanaLookup" => ExecuteIanaLookupRequest(requestDictionary),
                 "SnmpWalk" => await ExecuteSnmpWalkRequestAsync(requestDictionary, cancellationToken),
                 "SnmpGet" => await ExecuteSnmpGetRequestAsync(requestDictionary, cancellationToken),
@@ -396,7 +398,7 @@ namespace DrameVo.Agent.MonitorMagic
             foreach (var node in childNodes)
             {
                 node.Properties = [.. (await nodeWrapper.Context.GetAllNodePropertyEntitiesAsync(node.Id, cancellationToken)).Values];
-                var metadata = ExecuteNodTypeMetadataRequest(requestDictionary);
+                var metadata = _nodeTypeAssemblyAndMetadata.NodeTypes[node.Type].Metadata;
                 var isLeafNode = (await nodeWrapper.Context.GetChildNodesAsync(node.Id, cancellationToken).ConfigureAwait(false)).Count == 0;
                 var nodeAndMetadata = new NodeAndMetadata { Node = node, Metadata = metadata, IsLeafNode = isLeafNode };
                 childNodesAndMetadata.Add(nodeAndMetadata);
@@ -483,7 +485,7 @@ namespace DrameVo.Agent.MonitorMagic
             throw new NotSupportedException($"Type not supported: {typeof(T).Name}");
         }
 
-        private NodeGraphData ExecuteNodeGraphDataRequest(Dictionary<string, string> requestDictionary)
+        private async Task<NodeGraphData> ExecuteNodeGraphDataRequestAsync(Dictionary<string, string> requestDictionary, CancellationToken cancellationToken)
         {
             var nodeId = GetRequiredRequestParameter<Guid>(requestDictionary, nameof(NodeRequest.NodeId));
             var modifiedSeries = new List<NodeGraphDataSeries>();
@@ -539,6 +541,9 @@ namespace DrameVo.Agent.MonitorMagic
                 case TimeResolution.OneMinute:
                     dataPointCount = (int)(endDateTime - startDateTime).TotalMinutes;
                     break;
+                case TimeResolution.OneWeek:
+                    dataPointCount = (int)((endDateTime - startDateTime).TotalDays / 7);
+                    break;
                 default:
                     throw new InvalidOperationException($"Unknown {nameof(TimeResolution)}: {timeResolution}");
             }
@@ -562,17 +567,24 @@ namespace DrameVo.Agent.MonitorMagic
                     TimeResolution.FiveMinutes => dateTime.AddMinutes(5),
                     TimeResolution.OneMinute => dateTime.AddMinutes(1),
                     TimeResolution.OneWeek => dateTime.AddDays(7),
+                    TimeResolution.OneSecond => dateTime.AddSeconds(1),
                     _ => throw new NotSupportedException($"{nameof(TimeResolution)}: {timeResolution} not supported"),
                 };
             }
+            using var dbContext = new NodeDbContext(_dbContextOptions);
+            var storedMetrics = await dbContext.NodeMetrics.AsNoTracking()
+                .Where(nm => nm.NodeId == nodeId && metricsNames.Contains(nm.Name) && nm.TimestampUtc >= startDateTime.UtcDateTime && nm.TimestampUtc < endDateTime.UtcDateTime)
+                .ToListAsync(cancellationToken).ConfigureAwait(false);
             foreach (var metric in metricsNames)
             {
                 var series = new NodeGraphDataSeries
                 {
                     MetricName = metric,
-                    Values = dateTimes.Select(dateTime =>
+                    Values = dateTimes.Select((dateTime, index) =>
                     {
-                        var value = _random.NextDouble();
+                        var bucketEnd = index + 1 < dateTimes.Count ? dateTimes[index + 1] : endDateTime;
+                        var value = storedMetrics.Where(nm => nm.Name == metric && nm.TimestampUtc >= dateTime.UtcDateTime && nm.TimestampUtc < bucketEnd.UtcDateTime)
+                            .Average(nm => nm.LongValue ?? (nm.BoolValue is bool boolValue ? (boolValue ? 1 : 0) : null));
                         return new KeyValuePair<DateTimeOffset, double?>(dateTime, value);
                     }).ToDictionary(kvp => kvp.Key, kvp => kvp.Value)
                 };
@@ -608,6 +620,5 @@ namespace DrameVo.Agent.MonitorMagic
             WriteIndented = true,
             Converters = { new JsonStringEnumConverter(JsonNamingPolicy.CamelCase) }
         };
-        private static readonly Random _random = new();
     }
 }

@@ -1,7 +1,10 @@
+using System.ComponentModel.DataAnnotations.Schema;
+
 namespace DrameVo.Data;
 
 public class NodeDiscoveryEntity : GuidIdentifiedItem
 {
+    [ForeignKey("Node")]
     public required Guid ParentNodeId { get; set; }
 
     public required string ChildNodeType { get; set; }

@@ -69,6 +69,9 @@ public sealed class SnmpAgentFixture : IAsyncLifetime
 
     public int Port { get; private set; }
 
+    /// <summary>A loopback address of its own on which snmpd also answers at the standard port 161, as a device does.</summary>
+    public IPAddress DeviceAddress { get; } = IPAddress.Parse($"127.0.{Random.Shared.Next(1, 255)}.{Random.Shared.Next(1, 255)}");
+
     internal SnmpClient Client { get; private set; } = null!;
 
     internal MonitorMagicEngine Engine { get; private set; } = null!;
@@ -115,7 +118,7 @@ public sealed class SnmpAgentFixture : IAsyncLifetime
         var configFile = Path.Combine(_folder, "snmpd.conf");
         var logFile = Path.Combine(_folder, "snmpd.log");
         await File.WriteAllTextAsync(configFile, $"""
-            agentAddress udp:127.0.0.1:{Port}
+            agentAddress udp:127.0.0.1:{Port},udp:{DeviceAddress}:161
             rocommunity {Community} 127.0.0.1
             createUser myname SHA "{AuthPassword}" DES "{PrivPassword}"
             rouser myname priv

@@ -130,7 +130,7 @@ internal class EfNodeContext : INodeContext
 	/// </summary>
 	public T GetRequiredJsonProperty<T>(string propertyName)
 	{
-		string jsonString = GetRequiredProperty<JsonDocument>(propertyName).ToString()
+		string jsonString = GetRequiredProperty<JsonDocument>(propertyName).RootElement.GetRawText()
 			?? throw new InvalidOperationException($"Could not fetch json document for property {propertyName}");
 		T result = JsonSerializer.Deserialize<T>(jsonString)
 			?? throw new InvalidOperationException($"Could not parse json document for property {propertyName}");
@@ -195,7 +195,7 @@ internal class EfNodeContext : INodeContext
 			"NetworkTools" => new NetworkTools() as TService,
 			"SnmpTools" => new SnmpTools(
 				IPAddress.Parse(GetRequiredProperty<string>("IP address")),
-				GetRequiredJsonProperty<SnmpCredentials>("SnmpCredentials"),
+				GetRequiredJsonProperty<SnmpCredentials>(SnmpCredentials.SnmpCredentialsProperty),
 				snmpClient) as TService,
 			_ => throw new InvalidOperationException($"Service {typeof(TService).FullName} not found"),
 		};
@@ -216,6 +216,22 @@ internal class EfNodeContext : INodeContext
 					nd => nd.ParentNodeId == parentNodeId && nd.ChildNodeType == childNodeType, cancellationToken).ConfigureAwait(false);
 	}
 
+	/// <summary>
+	/// Records that the children of the given type were discovered under the parent node now.
+	/// </summary>
+	internal async Task StoreNodeDiscoveryAsync(Guid parentNodeId, string childNodeType, NodeDiscoveryResult result, string details, CancellationToken cancellationToken)
+	{
+		using NodeDbContext nodeDbContext = new NodeDbContext(nodeDbContextOptions);
+
+		NodeDiscoveryEntity nodeDiscovery = await nodeDbContext.NodeDiscoveries
+				.FirstOrDefaultAsync(nd => nd.ParentNodeId == parentNodeId && nd.ChildNodeType == childNodeType, cancellationToken).ConfigureAwait(false)
+			?? nodeDbContext.NodeDiscoveries.Add(new NodeDiscoveryEntity { ParentNodeId = parentNodeId, ChildNodeType = childNodeType, LastDiscoveryUtc = default, LastDiscoveryResult = result, LastDiscoveryDetails = details }).Entity;
+		nodeDiscovery.LastDiscoveryUtc = DateTime.UtcNow;
+		nodeDiscovery.LastDiscoveryResult = result;
+		nodeDiscovery.LastDiscoveryDetails = details;
+		await nodeDbContext.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
+	}
+
 	/// <inheritdoc />
 	public async Task StoreMetricsAsync(IReadOnlyDictionary<string, object> dictionary, CancellationToken cancellationToken)
 	{
@@ -227,7 +243,7 @@ internal class EfNodeContext : INodeContext
 			Name = kvp.Key,
 			BoolValue = kvp.Value is bool ? (bool)kvp.Value : null,
 			LongValue = kvp.Value is long ? (long)kvp.Value : null,
-			StateValue = kvp.Value is string stateValue ? (stateValue.Length > 16 ? stateValue[..16] : stateValue) : null,
+			StateValue = kvp.Value is string stateValue ? (stateValue.Length > 16 ? stateValue[..16] : stateValue) : string.Empty,
 			TimestampUtc = DateTime.UtcNow
 		});
 
