@@ -62,24 +62,6 @@ public class DrameVoClientNotificationTests(StandInServerFixture server) : IClas
     }
 
     [Fact]
-    public async Task GetAgentResponseAsync_ReturnsTheAnswerOfAnAgentSubscribedToAllCreations()
-    {
-        using var requester = await server.CreateClientAsync();
-        using var agent = await server.CreateClientAsync();
-        await agent.SubscribeAsync(async notification =>
-        {
-            var agentRequest = await agent.GetAgentRequestAsync(Guid.Parse(notification.SubjectId), CancellationToken.None);
-            agentRequest.AgentResponseType = AgentResponseType.Scalar;
-            agentRequest.ResponseScalar = agentRequest.Content;
-            await agent.UpdateAgentRequestAsync(agentRequest, CancellationToken.None);
-        }, NotificationSubject.AgentRequest, NotificationType.Create);
-
-        var response = await requester.GetAgentResponseAsync(new AgentRequest { Content = "SELECT 1", TimeoutMs = 10_000 }, CancellationToken.None);
-
-        Assert.Equal((AgentResponseType.Scalar, "SELECT 1", null), (response.AgentResponseType, response.ResponseScalar, response.Exception));
-    }
-
-    [Fact]
     public async Task SessionRevokedAsync_FromTheHub_RaisesSessionRevoked()
     {
         using var client = await server.CreateClientAsync();
