@@ -4,35 +4,25 @@ using Lextm.SharpSnmpLib.Security;
 
 namespace Lextm.SharpSnmpLib.Messaging;
 
-public sealed class GetBulkRequestMessage : ICoreMessage
+public sealed class GetBulkRequestMessage : CoreMessage
 {
     /// <summary>A community request; <paramref name="requestId"/> identifies the reply.</summary>
     public GetBulkRequestMessage(int requestId, VersionCode version, OctetString community, int nonRepeaters,
         int maxRepetitions, IList<Variable> variables)
-    {
-        Core = new MessageCore
+        : base(new MessageCore
         {
             Version = version,
             Community = community,
             Pdu = new SnmpPdu(SnmpType.GetBulkRequestPdu, requestId, nonRepeaters, maxRepetitions, variables),
-        };
+        })
+    {
     }
 
     /// <summary>A v3 request to the engine that answered <paramref name="report"/>.</summary>
     public GetBulkRequestMessage(VersionCode version, int messageId, int requestId, OctetString userName,
         int nonRepeaters, int maxRepetitions, IList<Variable> variables, DESPrivacyProvider privacy, ReportMessage report)
+        : base(report.CreateRequest(version, messageId, userName, privacy,
+            new SnmpPdu(SnmpType.GetBulkRequestPdu, requestId, nonRepeaters, maxRepetitions, variables)))
     {
-        Core = report.CreateRequest(version, messageId, userName, privacy,
-            new SnmpPdu(SnmpType.GetBulkRequestPdu, requestId, nonRepeaters, maxRepetitions, variables));
     }
-
-    public VersionCode Version => Core.Version;
-
-    MessageCore ICoreMessage.Core => Core;
-
-    private MessageCore Core { get; }
-
-    public SnmpPdu Pdu() => Core.Pdu;
-
-    public byte[] ToBytes() => Core.Encode();
 }

@@ -4,34 +4,24 @@ using Lextm.SharpSnmpLib.Security;
 
 namespace Lextm.SharpSnmpLib.Messaging;
 
-public sealed class GetRequestMessage : ICoreMessage
+public sealed class GetRequestMessage : CoreMessage
 {
     /// <summary>A v1 or v2c request; <paramref name="requestId"/> identifies the reply.</summary>
     public GetRequestMessage(int requestId, VersionCode version, OctetString community, IList<Variable> variables)
-    {
-        Core = new MessageCore
+        : base(new MessageCore
         {
             Version = version,
             Community = community,
             Pdu = new SnmpPdu(SnmpType.GetRequestPdu, requestId, 0, 0, variables),
-        };
+        })
+    {
     }
 
     /// <summary>A v3 request to the engine that answered <paramref name="report"/>.</summary>
     public GetRequestMessage(VersionCode version, int messageId, int requestId, OctetString userName,
         IList<Variable> variables, DESPrivacyProvider privacy, ReportMessage report)
+        : base(report.CreateRequest(version, messageId, userName, privacy,
+            new SnmpPdu(SnmpType.GetRequestPdu, requestId, 0, 0, variables)))
     {
-        Core = report.CreateRequest(version, messageId, userName, privacy,
-            new SnmpPdu(SnmpType.GetRequestPdu, requestId, 0, 0, variables));
     }
-
-    public VersionCode Version => Core.Version;
-
-    MessageCore ICoreMessage.Core => Core;
-
-    private MessageCore Core { get; }
-
-    public SnmpPdu Pdu() => Core.Pdu;
-
-    public byte[] ToBytes() => Core.Encode();
 }

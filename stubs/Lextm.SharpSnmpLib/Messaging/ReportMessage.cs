@@ -4,22 +4,13 @@ using Lextm.SharpSnmpLib.Security;
 
 namespace Lextm.SharpSnmpLib.Messaging;
 
-public sealed class ReportMessage : ICoreMessage
+public sealed class ReportMessage : CoreMessage
 {
     internal ReportMessage(MessageCore core)
+        : base(core)
     {
-        Core = core;
     }
 
-    public VersionCode Version => Core.Version;
-
-    MessageCore ICoreMessage.Core => Core;
-
-    private MessageCore Core { get; }
-
-    public SnmpPdu Pdu() => Core.Pdu;
-
-    public byte[] ToBytes() => Core.Encode();
 
     /// <summary>A v3 request to this engine, its time advanced by the seconds since the report arrived.</summary>
     internal MessageCore CreateRequest(VersionCode version, int messageId, OctetString userName,

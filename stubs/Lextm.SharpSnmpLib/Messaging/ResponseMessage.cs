@@ -2,20 +2,10 @@
 // The agent's Response to a request.
 namespace Lextm.SharpSnmpLib.Messaging;
 
-public sealed class ResponseMessage : ICoreMessage
+public sealed class ResponseMessage : CoreMessage
 {
     internal ResponseMessage(MessageCore core)
+        : base(core)
     {
-        Core = core;
     }
-
-    public VersionCode Version => Core.Version;
-
-    MessageCore ICoreMessage.Core => Core;
-
-    private MessageCore Core { get; }
-
-    public SnmpPdu Pdu() => Core.Pdu;
-
-    public byte[] ToBytes() => Core.Encode();
 }

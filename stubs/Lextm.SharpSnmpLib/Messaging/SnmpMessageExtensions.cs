@@ -13,7 +13,7 @@ public static class SnmpMessageExtensions
     public static async Task<ISnmpMessage> GetResponseAsync(this ISnmpMessage request, IPEndPoint receiver,
         CancellationToken cancellationToken)
     {
-        var core = request is ICoreMessage message
+        var core = request is CoreMessage message
             ? message.Core
             : throw new ArgumentException("Unsupported message type.", nameof(request));
         var reply = await Transport.ExchangeAsync(core, receiver, cancellationToken).ConfigureAwait(false);
