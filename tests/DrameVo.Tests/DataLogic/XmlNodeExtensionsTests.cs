@@ -4,6 +4,7 @@ using DrameVo.Data.Extensions;
 using A = DocumentFormat.OpenXml.Drawing;
 using C = DocumentFormat.OpenXml.Drawing.Charts;
 using P = DocumentFormat.OpenXml.Presentation;
+using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace DrameVo.Tests.DataLogic;
 
@@ -27,17 +28,16 @@ public class XmlNodeExtensionsTests
     }
 
     [Fact]
-    public void MostRecentAncestorAndFirstDescendant_FindTheNearestElementOfTheType()
+    public void RecurseSearchReplace_ReplacesTheTextInEveryRunOfEveryParagraph()
     {
-        var paragraphProperties = new A.ParagraphProperties();
-        var text = new A.Text("cell");
-        var table = new A.Table(new A.TableRow(new A.TableCell(new A.TextBody(new A.Paragraph(paragraphProperties, new A.Run(text))))));
+        var body = new W.Body(
+            new W.Paragraph(new W.Run(new W.Text("Hello World")), new W.Run(new W.Text("Small World"))),
+            new W.Paragraph(new W.Run(new W.Text("World, hello"))));
 
-        Assert.Same(table, text.MostRecentAncestor<A.Table>());
-        Assert.Same(table, table.MostRecentAncestor<A.Table>());
-        Assert.Null(text.MostRecentAncestor<A.Run>()?.MostRecentAncestor<P.GraphicFrame>());
-        Assert.Same(paragraphProperties, table.FirstDescendant<A.ParagraphProperties>());
-        Assert.Null(text.FirstDescendant<A.Run>());
+        body.RecurseSearchReplace("World", "Earth");
+
+        Assert.Equal(["Hello Earth", "Small Earth", "Earth, hello"], body.Descendants<W.Text>().Select(text => text.Text));
+        Assert.All(body.Descendants<W.Text>(), text => Assert.Equal(SpaceProcessingModeValues.Preserve, text.Space!.Value));
     }
 
     [Fact]

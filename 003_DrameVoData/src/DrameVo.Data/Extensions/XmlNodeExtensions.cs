@@ -651,13 +651,7 @@ public static partial class XmlNodeExtensions
         }
 
         var newElement = new W.Text( newInnerText ) { Space = SpaceProcessingModeValues.Preserve };
-        if ( newElement.Parent == null )
-        {
-            throw new InvalidOperationException( "Parent of new child cannot be null." );
-        }
-
-        var whatToReplace = newElement.Parent.ChildElements.Count > 1 ? newElement.Parent : newElement;
-        element.Parent.ReplaceChild( whatToReplace, element );
+        element.Parent.ReplaceChild( newElement, element );
     }
 
     public static bool IsText( this OpenXmlElement? element )

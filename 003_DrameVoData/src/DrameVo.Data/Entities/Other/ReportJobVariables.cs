@@ -8,7 +8,7 @@ namespace DrameVo.Data.ReportJobVariables;
 [Serializable()]
 public class ReportJobVariables : IEnumerable<KeyValuePair<string, string>>
 {
-	readonly Dictionary<string, string> _configDictionary;
+	readonly Dictionary<string, string> _configDictionary = [];
 	readonly Dictionary<string, object> _variableDictionary;
 
 	public ICollection<string> Keys => _configDictionary.Keys;
@@ -16,7 +16,7 @@ public class ReportJobVariables : IEnumerable<KeyValuePair<string, string>>
 	/// <summary>
 	/// When reading all variables from a Batch Template, a list of "unused" keys is made so we can warn after. RM-1845
 	/// </summary>
-	public List<string> UnusedKeys { get; private set; }
+	public List<string> UnusedKeys { get; private set; } = [];
 
 	public string this[string key]
 	{
