@@ -4,17 +4,8 @@ namespace Lextm.SharpSnmpLib;
 
 public class SnmpException : Exception
 {
-    public SnmpException()
-    {
-    }
-
     public SnmpException(string message)
         : base(message)
-    {
-    }
-
-    public SnmpException(string message, Exception innerException)
-        : base(message, innerException)
     {
     }
 }

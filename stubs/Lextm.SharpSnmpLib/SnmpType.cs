@@ -18,7 +18,6 @@ public enum SnmpType
     NoSuchInstance = 0x81,
     EndOfMibView = 0x82,
     GetRequestPdu = 0xA0,
-    GetNextRequestPdu = 0xA1,
     ResponsePdu = 0xA2,
     GetBulkRequestPdu = 0xA5,
     ReportPdu = 0xA8,

@@ -10,13 +10,23 @@ using AgentProgram = DrameVo.Agent.Program;
 namespace DrameVo.Tests.AgentStart;
 
 /// <summary>
-/// The stand-in DrameVo API server on a free loopback port with an empty content library, and the agent started
-/// through the agent's Program.RunAsync against it (one agent with MonitorMagic, its SQLite file and MIB folder in a folder of its own).
+/// The stand-in DrameVo API server on a free loopback port with one node type in its content library, and the agent started
+/// through the agent's Program.RunAsync against it (one agent with MonitorMagic, its node types folder, seeded with the shipped
+/// node types, its SQLite file and MIB folder in a folder of its own).
 /// </summary>
 public sealed class AgentStartFixture : IAsyncLifetime
 {
     private const string TokenName = "agent-start-token";
     private const string TokenKey = "agent-start-token-key";
+    private const string DownloadedNodeType = """
+        using DrameVo.Agent.MonitorMagic.Interfaces;
+        namespace NodeTypes;
+        public class Sensor
+        {
+            public static NodeTypeMetadata Metadata { get; } = new() { Description = "Sensor", ParentNodeTypes = [], IconCssClass = "fa-microchip", Plurality = NodePlurality.One, RequiredDiscoveryProperties = [], Metrics = NodeMetricBase.None, DiscoveryPeriodicity = null };
+            public static Task RunAsync(INodeContext context, CancellationToken cancellationToken) => Task.CompletedTask;
+        }
+        """;
     private readonly string _folder = Directory.CreateTempSubdirectory("dramevo-agent-start-").FullName;
     private readonly CancellationTokenSource _cancellationTokenSource = new();
     private WebApplication? _server;
@@ -28,12 +38,20 @@ public sealed class AgentStartFixture : IAsyncLifetime
 
     public async Task InitializeAsync()
     {
+        var libraryNodeTypes = Directory.CreateDirectory(Path.Combine(_folder, "content", "Library", "MonitorMagic", "NodeTypes"));
+        await File.WriteAllTextAsync(Path.Combine(libraryNodeTypes.FullName, "Sensor.cs"), DownloadedNodeType);
+        var nodeTypes = Directory.CreateDirectory(Path.Combine(_folder, "NodeTypes"));
+        foreach (var shipped in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "NodeTypes")))
+        {
+            File.Copy(shipped, Path.Combine(nodeTypes.FullName, Path.GetFileName(shipped)));
+        }
+
         _server = DrameVoServer.CreateApplication(
         [
             "--urls=http://127.0.0.1:0",
             $"--{DrameVoServer.SettingsSection}:TokenName={TokenName}",
             $"--{DrameVoServer.SettingsSection}:TokenKey={TokenKey}",
-            $"--{DrameVoServer.SettingsSection}:ContentFolder={Directory.CreateDirectory(Path.Combine(_folder, "content")).FullName}",
+            $"--{DrameVoServer.SettingsSection}:ContentFolder={Path.Combine(_folder, "content")}",
             "--Logging:LogLevel:Default=Warning"
         ]);
         await _server.StartAsync();
@@ -48,7 +66,7 @@ public sealed class AgentStartFixture : IAsyncLifetime
             $"--Agents:0:ApiTokenName={TokenName}",
             $"--Agents:0:ApiTokenKey={TokenKey}",
             "--Agents:0:ConnectionId=1",
-            $"--Agents:0:MonitorMagic:NodeTypesSourceFolder={Path.Combine(AppContext.BaseDirectory, "NodeTypes")}",
+            $"--Agents:0:MonitorMagic:NodeTypesSourceFolder={nodeTypes.FullName}",
             $"--Agents:0:MonitorMagic:SqlLiteConnectionString=Data Source={Path.Combine(_folder, "nodes.db")}",
             $"--Agents:0:MonitorMagic:MibsFolder={Path.Combine(_folder, "Mibs")}"
         ], _cancellationTokenSource.Token);
@@ -74,10 +92,11 @@ public sealed class AgentStartFixture : IAsyncLifetime
     {
         Requester.Dispose();
         await _cancellationTokenSource.CancelAsync();
-        await _agent!;
+        var exitCode = await _agent!;
         await _server!.DisposeAsync();
         Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
         Directory.Delete(_folder, recursive: true);
+        Assert.Equal(ExitCode.RunCancelled, exitCode);
     }
 }
 
@@ -104,7 +123,7 @@ public class AgentStartTests(AgentStartFixture agent) : IClassFixture<AgentStart
     }
 
     [Fact]
-    public async Task MonitorMagicNodeTypeList_IsAnsweredWithTheShippedRootNodeType()
+    public async Task MonitorMagicNodeTypeList_ListsTheShippedAndTheDownloadedNodeTypes()
     {
         var response = await agent.SendAsync(AgentRequestType.MonitorMagic, "RequestType: NodeTypeList");
         for (var attempt = 0; attempt < 60 && response.Exception?.Message == "Node types have not been loaded."; attempt++)
@@ -117,6 +136,7 @@ public class AgentStartTests(AgentStartFixture agent) : IClassFixture<AgentStart
         Assert.Equal(AgentResponseType.Json, response.AgentResponseType);
         var nodeTypes = JsonDocument.Parse(response.ResponseScalar!).RootElement;
         Assert.Equal("Agent", nodeTypes.GetProperty("NodeTypes.Agent").GetProperty("Description").GetString());
+        Assert.Equal("Sensor", nodeTypes.GetProperty("NodeTypes.Sensor").GetProperty("Description").GetString());
     }
 
     [Fact]

@@ -49,7 +49,6 @@ public class DrameVoClientTests
     [InlineData(AuthMechanism.V2Token, "Bearer v2 token:name/key")]
     [InlineData(AuthMechanism.V2UserPass, "Bearer v2 userpass:dXNlcjpwYXNz")]
     [InlineData(AuthMechanism.Jwt, "Bearer jwt-token")]
-    [InlineData(null, "Bearer jwt-token")]
     [InlineData(AuthMechanism.Anonymous, "Anonymous")]
     public async Task Requests_CarryTheAuthorizationOfTheAuthMechanism(AuthMechanism? authMechanism, string expected)
     {

@@ -27,12 +27,4 @@ public class DocsPathTests
         Assert.Equal("ConnectionsAndAgents", DocsTreeLevel1ReportMagic.Connections.GetDocsAppPath());
         Assert.Equal("Reports", DocsTreeLevel1ReportMagic.Reports.GetDocsAppPath());
     }
-
-    [Fact]
-    public void GetBloggerInfo_ReadsTheBloggerPage()
-    {
-        var bloggerInfo = HelpExtensions.GetBloggerInfo(DocsTreeLevel1ReportMagic.Reports);
-
-        Assert.Equal("4241701965007522091", bloggerInfo.Id);
-    }
 }

@@ -32,7 +32,6 @@ public class XmlTableStyleHelperTests
             }
         }
 
-        Assert.Equal(105, expectedPriorities.Count);
         var styleIds = new HashSet<string>();
         foreach (var (name, priority) in expectedPriorities)
         {

@@ -42,6 +42,7 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
         var start = Second(firstMetrics.Values.Min(metric => metric.TimestampUtc)).AddSeconds(-1);
         var graphData = await ExecuteAsync(engine, $"RequestType: NodeGraphData\nNodeId: {device.Id}\nTimeResolution: OneSecond\n"
             + $"StartDateTime: {start:O}\nEndDateTime: {start.AddSeconds(4):O}\nMetrics: Reachable,Up time");
+        Assert.Equal(["Reachable", "Up time"], graphData.GetProperty("Series").EnumerateArray().Select(series => series.GetProperty("MetricName").GetString()).Order());
         foreach (var series in graphData.GetProperty("Series").EnumerateArray())
         {
             var values = series.GetProperty("Values").EnumerateObject().ToDictionary(value => DateTimeOffset.Parse(value.Name), value => value.Value);
@@ -63,7 +64,7 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
     }
 
     [Fact]
-    public async Task RunAsync_AgainWithinTheDiscoveryPeriodicity_DoesNotRediscoverAndKeepsRootPropertiesCreatedTimes()
+    public async Task RunAsync_AgainWithinTheDiscoveryPeriodicity_UpdatesTheRootPropertiesWithoutRediscoveringAndKeepsTheirCreatedTimes()
     {
         await RunUntilMeasuredAsync(fixture.DeviceAddress.ToString());
         using var dbContext = CreateDbContext();
@@ -72,9 +73,32 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
 
         await RunUntilMeasuredAsync(fixture.DeviceAddress.ToString(), "127.0.0.1");
 
+        var ipAddresses = await dbContext.NodeProperties.AsNoTracking().SingleAsync(property => property.NodeId == RootNodeId && property.Name == "IP addresses");
+        Assert.Equal([fixture.DeviceAddress.ToString(), "127.0.0.1"], JsonSerializer.Deserialize<string[]>(ipAddresses.Value));
         Assert.Single(await dbContext.Nodes.Where(node => node.Type == "NodeTypes.Device").ToListAsync());
         Assert.Equal(discovery.LastDiscoveryUtc, (await dbContext.NodeDiscoveries.AsNoTracking().SingleAsync()).LastDiscoveryUtc);
         Assert.Equal(rootPropertiesCreated, await dbContext.NodeProperties.AsNoTracking().Where(property => property.NodeId == RootNodeId).ToDictionaryAsync(property => property.Name, property => property.CreatedDateTimeUtc));
+    }
+
+    [Fact]
+    public async Task NodeQueries_AfterARun_AnswerTheNodesTheirPropertiesAndTypeMetadata()
+    {
+        var engine = await RunUntilMeasuredAsync(fixture.DeviceAddress.ToString());
+        using var dbContext = CreateDbContext();
+        var device = await dbContext.Nodes.SingleAsync(node => node.Type == "NodeTypes.Device");
+
+        var nodeList = await ExecuteAsync(engine, "RequestType: NodeList\nNodeTypes: NodeTypes.Device");
+        var node = await ExecuteAsync(engine, $"RequestType: Node\nNodeId: {device.Id}");
+        var rootProperties = await ExecuteAsync(engine, $"RequestType: NodePropertyList\nNodeId: {RootNodeId}");
+        var rootMetadata = await ExecuteAsync(engine, $"RequestType: NodeTypeMetadata\nNodeId: {RootNodeId}");
+
+        Assert.Equal((device.Id.ToString(), "NodeTypes.Device"), nodeList.EnumerateObject().Select(item => (item.Name, item.Value.GetString())).Single());
+        Assert.Equal((fixture.DeviceAddress.ToString(), "Device", true),
+            (node.GetProperty("Node").GetProperty("Identifier").GetString(), node.GetProperty("Metadata").GetProperty("Description").GetString(), node.GetProperty("IsLeafNode").GetBoolean()));
+        Assert.Equal(["IP addresses", "SNMP credentials"], rootProperties.EnumerateArray().Select(property => property.GetProperty("Name").GetString()).Order());
+        Assert.Equal("Agent", rootMetadata.GetProperty("Description").GetString());
+        var missingNodeId = await Assert.ThrowsAsync<InvalidOperationException>(() => ExecuteAsync(engine, "RequestType: Node"));
+        Assert.Equal("NodeId not found in request.", missingNodeId.Message);
     }
 
     public void Dispose()

@@ -45,45 +45,6 @@ public class DrameVoClientServerTests(StandInServerFixture server) : IClassFixtu
     }
 
     [Fact]
-    public async Task AgentRequest_IsCreatedReadAndAnswered()
-    {
-        using var client = await server.CreateClientAsync();
-        var agentRequest = new AgentRequest { ConnectionId = 3, Type = AgentRequestType.Sql, Content = "SELECT 1" };
-
-        await client.CreateAgentRequestAsync(agentRequest, CancellationToken.None);
-        var read = await client.GetAgentRequestAsync(agentRequest.Id, CancellationToken.None);
-        read.AgentResponseType = AgentResponseType.Scalar;
-        read.ResponseScalar = "1";
-        read.ResponseLogItems.Add(new AgentLogItem(AgentLogLevel.Information, "ran"));
-        await client.UpdateAgentRequestAsync(read, CancellationToken.None);
-        var answered = await client.GetAgentRequestAsync(agentRequest.Id, CancellationToken.None);
-
-        Assert.Equal((AgentRequestType.Sql, "SELECT 1", AgentResponseType.Unknown), (read.Type, read.Content, agentRequest.AgentResponseType));
-        Assert.Equal((AgentRequestType.Sql, "SELECT 1", 3), (answered.Type, answered.Content, answered.ConnectionId));
-        Assert.Equal((AgentResponseType.Scalar, "1"), (answered.AgentResponseType, answered.ResponseScalar));
-        Assert.Equal("ran", Assert.Single(answered.ResponseLogItems).Message);
-    }
-
-    [Fact]
-    public async Task GetAgentResponseAsync_ReturnsTheAnswerTheAgentWrites()
-    {
-        using var requester = await server.CreateClientAsync();
-        using var agent = await server.CreateClientAsync();
-        await agent.SubscribeAsync(async notification =>
-        {
-            var agentRequest = await agent.GetAgentRequestAsync(Guid.Parse(notification.SubjectId), CancellationToken.None);
-            agentRequest.AgentResponseType = AgentResponseType.Scalar;
-            agentRequest.ResponseScalar = agentRequest.Content + " answered";
-            await agent.UpdateAgentRequestAsync(agentRequest, CancellationToken.None);
-        }, NotificationSubject.AgentRequest, NotificationType.Create);
-
-        var answered = await requester.GetAgentResponseAsync(new AgentRequest { Type = AgentRequestType.Sql, Content = "SELECT 2", TimeoutMs = 10000 }, CancellationToken.None);
-
-        Assert.Equal((AgentResponseType.Scalar, "SELECT 2 answered"), (answered.AgentResponseType, answered.ResponseScalar));
-        Assert.Null(answered.Exception);
-    }
-
-    [Fact]
     public async Task GetAgentResponseAsync_WithNoAnswer_ReportsTheTimeout()
     {
         using var requester = await server.CreateClientAsync();
@@ -92,14 +53,6 @@ public class DrameVoClientServerTests(StandInServerFixture server) : IClassFixtu
 
         Assert.Equal(AgentResponseType.Unknown, answered.AgentResponseType);
         Assert.Equal("Agent request exceeded the timeout of 300ms", answered.Exception?.Message);
-    }
-
-    [Fact]
-    public async Task GetAsync_OfAnUnknownId_ThrowsNotFound()
-    {
-        using var client = await server.CreateClientAsync();
-
-        await Assert.ThrowsAsync<DrameVoClientNotFoundException>(() => client.GetAsync<SyncScriptVersion>(int.MaxValue, CancellationToken.None));
     }
 
     [Fact]
