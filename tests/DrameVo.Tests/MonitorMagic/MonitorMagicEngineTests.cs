@@ -86,6 +86,8 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
         var engine = await RunUntilMeasuredAsync(fixture.DeviceAddress.ToString());
         using var dbContext = CreateDbContext();
         var device = await dbContext.Nodes.SingleAsync(node => node.Type == "NodeTypes.Device");
+        dbContext.NodeProperties.Add(new NodePropertyEntity { NodeId = device.Id, Name = "SNMP credentials", Type = NodePropertyType.JsonDocument, Value = """{"Community": "own"}""", Inheritance = NodePropertyInheritanceType.Local, InheritanceChildType = "", Unit = "" });
+        await dbContext.SaveChangesAsync();
 
         var nodeList = await ExecuteAsync(engine, "RequestType: NodeList\nNodeTypes: NodeTypes.Device");
         var node = await ExecuteAsync(engine, $"RequestType: Node\nNodeId: {device.Id}");
@@ -95,6 +97,7 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
         Assert.Equal((device.Id.ToString(), "NodeTypes.Device"), nodeList.EnumerateObject().Select(item => (item.Name, item.Value.GetString())).Single());
         Assert.Equal((fixture.DeviceAddress.ToString(), "Device", true),
             (node.GetProperty("Node").GetProperty("Identifier").GetString(), node.GetProperty("Metadata").GetProperty("Description").GetString(), node.GetProperty("IsLeafNode").GetBoolean()));
+        Assert.Equal("""{"Community": "own"}""", node.GetProperty("Node").GetProperty("Properties").EnumerateArray().Single(property => property.GetProperty("Name").GetString() == "SNMP credentials").GetProperty("Value").GetString());
         Assert.Equal(["IP addresses", "SNMP credentials"], rootProperties.EnumerateArray().Select(property => property.GetProperty("Name").GetString()).Order());
         Assert.Equal("Agent", rootMetadata.GetProperty("Description").GetString());
         var missingNodeId = await Assert.ThrowsAsync<InvalidOperationException>(() => ExecuteAsync(engine, "RequestType: Node"));

@@ -298,7 +298,7 @@ internal class EfNodeContext : INodeContext
 				 .AsNoTracking()
 				 .ToListAsync(cancellationToken).ConfigureAwait(false))
 			{
-				inheritedProperties[np.Name] = np;
+				inheritedProperties.TryAdd(np.Name, np);
 			}
 		}
 		else
@@ -310,7 +310,7 @@ internal class EfNodeContext : INodeContext
 				 .AsNoTracking()
 				 .ToListAsync(cancellationToken).ConfigureAwait(false))
 			{
-				inheritedProperties[np.Name] = np;
+				inheritedProperties.TryAdd(np.Name, np);
 			}
 		}
 
