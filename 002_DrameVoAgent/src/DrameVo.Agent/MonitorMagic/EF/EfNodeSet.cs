@@ -45,7 +45,9 @@ internal class EfNodeSet<T> : INodeSet
         if (nodeProperty == null)
         {
             // Now try an inherited property, if any, from up the tree of this node.
-            nodeProperty = await GetRequiredInheritedPropertyFromParentOfNodeWithId<TProperty>(_nodeId, nodeDbContext, propertyName, true, cancellationToken).ConfigureAwait(false);
+            var node = await nodeDbContext.Nodes.AsNoTracking().FirstOrDefaultAsync(n => n.Id == _nodeId, cancellationToken).ConfigureAwait(false)
+                ?? throw new InvalidOperationException("Node not found");
+            nodeProperty = await GetRequiredInheritedPropertyFromParentOfNodeWithId<TProperty>(node.ParentId, nodeDbContext, propertyName, true, cancellationToken).ConfigureAwait(false);
         }
 
         if (nodeProperty == null)
@@ -139,7 +141,7 @@ internal class EfNodeSet<T> : INodeSet
         nodeDbContext.NodeProperties.AddRange(childNodeProperties);
         await nodeDbContext.SaveChangesAsync(cancellationToken).ConfigureAwait(false);
 
-        Logger.LogInformation("DB: Added child node:\nParentId:    {ParentId}\nIdentifier:  {Identifier}\nName:        {Name}\nDescription: {Description}\nType:        {Type}\nProperties:\n{Properties}", childNode.ParentId, childNode.Identifier, childNode.Name, childNode.Description, childNode.Type, string.Join('\n', childNodeProperties.Select(np => $"    {np.Name}={np.Value}")));
+        Logger.LogInformation("DB: Added child node:\nParentId:    {ParentId}\nIdentifier:  {Identifier}\nName:        {Name}\nDescription: {Description}\nType:        {Type}\nProperties:\n{Properties}", childNode.ParentId, childNode.Identifier, childNode.Name, childNode.Description, childNode.Type, string.Join('\n', childNodeProperties.Select(np => $"    {np.Name}")));
     }
 
     public async Task RemoveChildAsync(string nodeIdentifier, CancellationToken cancellationToken)
