@@ -51,6 +51,9 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
             Assert.Equal(JsonValueKind.Null, values[start].ValueKind);
             Assert.Equal(metric.LongValue ?? 1, values[Second(metric.TimestampUtc)].GetDouble());
         }
+
+        var wholeDayInSeconds = await Assert.ThrowsAsync<InvalidOperationException>(() => ExecuteAsync(engine, $"RequestType: NodeGraphData\nNodeId: {device.Id}\nTimeResolution: OneSecond"));
+        Assert.Equal("Too many data points requested.", wholeDayInSeconds.Message);
     }
 
     [Fact]

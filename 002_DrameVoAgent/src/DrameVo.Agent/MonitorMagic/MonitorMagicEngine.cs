@@ -31,7 +31,7 @@ namespace DrameVo.Agent.MonitorMagic
         private DrameVo.Agent.MonitorMagic.Interfaces.ISnmpClient _snmpClient;
         private Microsoft.Extensions.Logging.ILoggerFactory _loggerFactory;
         private NodeTypeAssemblyAndMetadata? _nodeTypeAssemblyAndMetadata;
-        private readonly Dictionary<Guid, AgentNodeWrapper> _nodeWrappers = [];
+        private volatile Dictionary<Guid, AgentNodeWrapper> _nodeWrappers = [];
         private readonly Guid _connectionGuid;
         private readonly int _discoveryLoopDelayMs;
         public MonitorMagicEngine(IOptions<AgentConfiguration> agentConfigurationOptions, DbContextOptions<NodeDbContext> dbContextOptions, IAgentCompiler agentCompiler,
@@ -170,6 +170,7 @@ namespace DrameVo.Agent.MonitorMagic
                 throw new InvalidOperationException("Node types have not been loaded.");
             }
             var allNodes = await efNodeContext.GetAllNodesAsync(cancellationToken).ConfigureAwait(false);
+            var updatedNodeWrappers = new Dictionary<Guid, AgentNodeWrapper>(_nodeWrappers);
             foreach (var node in allNodes)
             {
                 using var nodeScope = efNodeContext.Logger.BeginScope("Updating node wrapper for {NodeId}", node.Id);
@@ -185,7 +186,7 @@ namespace DrameVo.Agent.MonitorMagic
                 var nodeType = typeMetadata.Type;
                 var runMethodInfo = nodeType.GetMethod("RunAsync") ?? throw new InvalidOperationException("Agent node type " + nodeType.FullName + " is missing method RunAsync");
                 var metaDataProperty = nodeType.GetProperty("Metadata") ?? throw new InvalidOperationException("Agent node type " + nodeType.FullName + " is missing property Metadata");
-                _nodeWrappers.Add(node.Id, new AgentNodeWrapper
+                updatedNodeWrappers.Add(node.Id, new AgentNodeWrapper
                 {
                     TypeName = typeMetadata.Type.FullName ?? throw new InvalidOperationException("Type " + node.Type + " missing a full name"),
                     Context = efNodeContext.CreateNew(node.Id, (await efNodeContext.GetAllNodePropertyEntitiesAsync(node.Id, cancellationToken).ConfigureAwait(false))
@@ -194,6 +195,7 @@ namespace DrameVo.Agent.MonitorMagic
                     MetaDataProperty = metaDataProperty
                 });
             }
+            _nodeWrappers = updatedNodeWrappers;
         }
         private async Task UpdateDatabaseRootNodePropertiesAsync(DbContextOptions<NodeDbContext> dbContextOptions, EfNodeContext efNodeContext, CancellationToken cancellationToken)
         {
@@ -518,7 +520,7 @@ namespace DrameVo.Agent.MonitorMagic
             switch (timeResolution)
             {
                 case TimeResolution.OneSecond:
-                    dataPointCount = 1000;
+                    dataPointCount = (int)Math.Min((endDateTime - startDateTime).TotalSeconds, int.MaxValue);
                     break;
                 case TimeResolution.Monthly:
                     dataPointCount = GetMonthCount(startDateTime, endDateTime);
