@@ -17,6 +17,7 @@ namespace DrameVo.Agent.MonitorMagic.Services;
 /// </summary>
 internal class EfNodeContext : INodeContext
 {
+	private static readonly JsonSerializerOptions jsonSerializerOptions = new() { PropertyNameCaseInsensitive = true };
 	private readonly IOptions<AgentConfiguration> agentConfigurationOptions;
 	private readonly IAgentNode node;
 	private readonly ILoggerFactory loggerFactory;
@@ -132,7 +133,7 @@ internal class EfNodeContext : INodeContext
 	{
 		string jsonString = GetRequiredProperty<JsonDocument>(propertyName).RootElement.GetRawText()
 			?? throw new InvalidOperationException($"Could not fetch json document for property {propertyName}");
-		T result = JsonSerializer.Deserialize<T>(jsonString)
+		T result = JsonSerializer.Deserialize<T>(jsonString, jsonSerializerOptions)
 			?? throw new InvalidOperationException($"Could not parse json document for property {propertyName}");
 
 		return result;

@@ -15,6 +15,7 @@ namespace DrameVo.Agent.MonitorMagic.EF;
 
 internal class EfNodeSet<T> : INodeSet
 {
+    private static readonly JsonSerializerOptions _jsonSerializerOptions = new() { PropertyNameCaseInsensitive = true };
     private readonly DbContextOptions<NodeDbContext> _nodeDbContextOptions;
     private readonly ISnmpClient _snmpClient;
     private readonly Guid _nodeId;
@@ -184,7 +185,7 @@ internal class EfNodeSet<T> : INodeSet
                 SnmpCredentials snmpCredentials;
                 try
                 {
-                    snmpCredentials = JsonSerializer.Deserialize<SnmpCredentials>(snmpCredentialsProperty.Value.RootElement.GetRawText())
+                    snmpCredentials = JsonSerializer.Deserialize<SnmpCredentials>(snmpCredentialsProperty.Value.RootElement.GetRawText(), _jsonSerializerOptions)
                         ?? throw new PropertyNotFoundException<SnmpCredentials>("SNMP credentials", _nodeId);
                 }
                 catch (JsonException)

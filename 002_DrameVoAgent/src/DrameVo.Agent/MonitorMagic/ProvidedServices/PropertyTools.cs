@@ -146,7 +146,7 @@ namespace DrameVo.Agent.MonitorMagic.ProvidedServices
                 throw new FormatException($"{propertyName} should be of type JsonDocument.");
             }
 
-            return JsonSerializer.Deserialize<T>(nodeProperty.Value) ??
+            return JsonSerializer.Deserialize<T>(nodeProperty.Value, _jsonSerializerOptions) ??
                 throw new FormatException($"Could not deserialize {propertyName} as {typeof(T).FullName}.");
         }
     }
