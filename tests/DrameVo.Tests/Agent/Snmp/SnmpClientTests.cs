@@ -19,11 +19,12 @@ public class SnmpClientTests(SnmpAgentFixture fixture)
     }
 
     [Fact]
-    public async Task SnmpWalkRequest_SystemSubtree_AnswersOneBulkOfOidsWithMibNames()
+    public async Task SnmpWalkRequest_SystemSubtree_AnswersTheWholeSubtreeWithMibNames()
     {
         var result = await ExecuteAsync($"RequestType: SnmpWalk\nIpAddress: 127.0.0.1\nOid: .1.3.6.1.2.1.1\nSnmpCommunity: {SnmpAgentFixture.Community}\nPortNumber: {fixture.Port}");
 
-        Assert.Equal(10, result.EnumerateObject().Count());
+        Assert.True(result.EnumerateObject().Count() > 10, "more than one bulk of 10");
+        Assert.All(result.EnumerateObject(), oid => Assert.StartsWith("1.3.6.1.2.1.1.", oid.Name));
         Assert.Equal("dramevo-test", result.GetProperty("1.3.6.1.2.1.1.5.0").GetProperty("Value").GetString());
         Assert.Equal("sysName", result.GetProperty("1.3.6.1.2.1.1.5.0").GetProperty("Name").GetString());
         Assert.Equal("DRAMEVO-TEST-MIB", result.GetProperty("1.3.6.1.2.1.1.3.0").GetProperty("ModuleName").GetString());

@@ -21,20 +21,44 @@ internal partial class SnmpClient
             return null;
         }
 
-        var queryMessage = GetBulkRequest(new ObjectIdentifier(oid), credentials, report);
-        using var linkedCts = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
-        linkedCts.CancelAfter(portTimeout);
+        var rootId = new ObjectIdentifier(oid);
+        var prefix = rootId.ToString() + ".";
+        var results = ImmutableDictionary.CreateBuilder<string, OidDefinitionAndValue>();
+        var nextId = rootId;
         try
         {
-            var reply = await queryMessage
-                .GetResponseAsync(new IPEndPoint(ipAddress, portNumber), linkedCts.Token)
-                .ConfigureAwait(false);
-            if (reply.Pdu().ErrorStatus.ToInt32() != 0)
+            while (true)
             {
-                return null;
-            }
+                var queryMessage = GetBulkRequest(nextId, credentials, report);
+                using var linkedCts = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+                linkedCts.CancelAfter(portTimeout);
+                var reply = await queryMessage
+                    .GetResponseAsync(new IPEndPoint(ipAddress, portNumber), linkedCts.Token)
+                    .ConfigureAwait(false);
+                if (reply.Pdu().ErrorStatus.ToInt32() != 0)
+                {
+                    return null;
+                }
 
-            return reply.Pdu().Variables.ToImmutableDictionary(v => v.Id.ToString(), v => GetOidAndValue(v));
+                var variables = reply.Pdu().Variables;
+                if (variables.Count == 0)
+                {
+                    return results.ToImmutable();
+                }
+
+                foreach (var v in variables)
+                {
+                    if (v.Data.TypeCode == SnmpType.EndOfMibView ||
+                        !v.Id.ToString().StartsWith(prefix, StringComparison.Ordinal))
+                    {
+                        return results.ToImmutable();
+                    }
+
+                    results[v.Id.ToString()] = GetOidAndValue(v);
+                }
+
+                nextId = variables[variables.Count - 1].Id;
+            }
         }
         catch (SnmpException)
         {
