@@ -27,6 +27,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
     private readonly ConcurrentDictionary<string, ReportMessage> _discoveryReportMessages = [];
     private readonly ConcurrentDictionary<string, IModule> _mibs = [];
     private bool _ianaInfoIsLoaded;
+    private volatile bool _mibsAreLoaded;
     private readonly ConcurrentDictionary<string, IEntity> _mibEntitiesByName;
     private bool _disposedValue;
     private readonly Regex? _mibFileNameRegex;
@@ -150,6 +151,11 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         await _ianaInfoSemaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
         try
         {
+            if (_ianaInfoIsLoaded)
+            {
+                return;
+            }
+
             var ianaInfoFileInfo = new FileInfo(IanaFileName);
             string ianaEnterpriseNumbers;
             if (!ianaInfoFileInfo.Exists || DateTime.UtcNow - ianaInfoFileInfo.LastWriteTimeUtc > TimeSpan.FromDays(10))
@@ -265,7 +271,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
 
     private async Task LoadMibsAsync(CancellationToken cancellationToken)
     {
-        if (!_mibEntitiesByName.IsEmpty)
+        if (_mibsAreLoaded)
         {
             return;
         }
@@ -273,9 +279,15 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         await _loadMibsSemaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
         try
         {
+            if (_mibsAreLoaded)
+            {
+                return;
+            }
+
             await DownloadMibsAsync(cancellationToken).ConfigureAwait(false);
 
             LoadMibsFromFiles(_logger);
+            _mibsAreLoaded = true;
         }
         finally
         {
