@@ -19,6 +19,13 @@ public class RmScriptExtensionsTests
     }
 
     [Fact]
+    public void AsRmScript_JsonValueAndCommaOnTheNextLine_EndTheValue()
+    {
+        Assert.Equal("[Macro:a=<json>{}</json>]", "[Macro: a=<json>{}</json>] // note".AsRmScript(out _));
+        Assert.Equal("[Macro:a=1,b=\"x//y\"]", "[Macro: a=1\n  , b=\"x//y\"]".AsRmScript(out _));
+    }
+
+    [Fact]
     public void AsRmScript_GuardConditionAfterTheFirstScriptLine_IsNotRead()
     {
         "[=:1]\n// In: [=:a] > 1\n".AsRmScript(out var guardConditions);

@@ -246,7 +246,7 @@ public static class RmScriptExtensions
                         break;
 
                     case '>' when previousSlashChar == 'n':
-                        mode = CharMode.MacroType;
+                        mode = CharMode.ParameterValueUnescaped;
                         break;
 
                     default:
@@ -357,6 +357,7 @@ public static class RmScriptExtensions
         {
             case CharMode.ParameterValueJustAfterEqual:
             case CharMode.ParameterValueUnescaped:
+            case CharMode.ParameterValueUnescapedAfterNewline:
                 stringBuilder.Append(ch);
                 mode = CharMode.ParameterName;
                 break;
