@@ -155,13 +155,13 @@ public class ReportJobVariables : IEnumerable<KeyValuePair<string, string>>
 				}
 				return longValue;
 			case "Single":
-				if (!float.TryParse(valueString, out float singleValue))
+				if (!float.TryParse(valueString, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out float singleValue))
 				{
 					throw new MacroParameterException(key, "Parameter must be a single-precision floating point number.  Received '" + valueString + "'.");
 				}
 				return singleValue;
 			case "Double":
-				if (!double.TryParse(valueString, out double doubleValue))
+				if (!double.TryParse(valueString, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out double doubleValue))
 				{
 					throw new MacroParameterException(key, "Parameter must be a double-precision floating point number.  Received '" + valueString + "'.");
 				}
