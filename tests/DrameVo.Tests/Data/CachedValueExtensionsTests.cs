@@ -19,6 +19,9 @@ public class CachedValueExtensionsTests
         Assert.Equal((CachedValueType.JArray, "[1,2]"), (cachedValue.ValueType, cachedValue.Value));
         Assert.Equal([1, 2], ((JArray)cachedValue.GetTypedValue()).Select(item => (int)item));
 
+        cachedValue.SetTypedValue(new Dictionary<string, int> { ["a"] = 1 });
+        Assert.Equal((CachedValueType.JObject, "{\"a\":1}"), (cachedValue.ValueType, cachedValue.Value));
+
         cachedValue.SetTypedValue(null);
         Assert.Null(cachedValue.GetTypedValue());
     }

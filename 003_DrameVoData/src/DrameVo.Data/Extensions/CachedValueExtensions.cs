@@ -145,7 +145,9 @@ namespace DrameVo.Data.Extensions
                 JObject jObj => (CachedValueType.JObject, jObj.ToString(Formatting.None)),
                 JArray jArr => (CachedValueType.JArray, jArr.ToString(Formatting.None)),
                 JValue jVal => GetTypedRepresentation(jVal.Value), // unwrap and recurse
-                IEnumerable enumerable => (CachedValueType.JArray, JArray.FromObject(enumerable).ToString(Formatting.None)),
+                IEnumerable enumerable => JToken.FromObject(enumerable) is JObject mapped
+                    ? (CachedValueType.JObject, mapped.ToString(Formatting.None))
+                    : (CachedValueType.JArray, JArray.FromObject(enumerable).ToString(Formatting.None)),
                 _ => (CachedValueType.String, value.ToString()) // best-effort fallback
             };
         }
