@@ -45,6 +45,10 @@ public static class HtmlNodeExtensions
             }
             else
             {
+                if (internalOnly && currentNode == node)
+                {
+                    return null;
+                }
                 HtmlNode nextNode = searchDirection == SearchDirection.Forwards ? currentNode.NextSibling : currentNode.PreviousSibling;
                 if (nextNode != null)
                 {
@@ -249,7 +253,10 @@ public static class HtmlNodeExtensions
         {
             if (currentNodeAndOffset.Node.NodeType == HtmlNodeType.Text)
             {
-                int index = currentNodeAndOffset.Node.InnerText.IndexOf(s, currentNodeAndOffset.Offset, StringComparison.InvariantCulture);
+                string textVal = currentNodeAndOffset.Node.InnerText;
+                int index = searchDirection == SearchDirection.Forwards
+                    ? textVal.IndexOf(s, currentNodeAndOffset.Offset, StringComparison.InvariantCulture)
+                    : textVal.LastIndexOf(s, currentNodeAndOffset == nodeAndOffset ? Math.Max(Math.Min(currentNodeAndOffset.Offset + s.Length - 1, textVal.Length - 1), 0) : Math.Max(textVal.Length - 1, 0), StringComparison.InvariantCulture);
                 if (index != -1)
                 {
                     return currentNodeAndOffset.CloneWithNewOffset(index);
@@ -258,7 +265,9 @@ public static class HtmlNodeExtensions
 
             if (movedDirection != MovementDirection.Up && currentNodeAndOffset.Node.ChildNodes.Count > 0)
             {
-                currentNodeAndOffset = new NodeAndOffset<HtmlNode>(currentNodeAndOffset.Node.ChildNodes[0], 0);
+                currentNodeAndOffset = new NodeAndOffset<HtmlNode>(searchDirection == SearchDirection.Forwards
+                    ? currentNodeAndOffset.Node.FirstChild
+                    : currentNodeAndOffset.Node.LastChild, 0);
                 movedDirection = MovementDirection.Down;
             }
             else
@@ -584,9 +593,7 @@ public static class HtmlNodeExtensions
                 if (int.TryParse(insideHorizontalBorder.Size, out int insidHrizontalBorderWidthInt))
                     insidHrizontalBorderWidth = insidHrizontalBorderWidthInt / 8f;
 
-                if (insideHorizontalBorder.Color == null)
-                    throw new InvalidOperationException("InsideHorizontalBorder.Color is null");
-                Color? insideHorizontalBorderColor = insideHorizontalBorder.Color.HasValue == true
+                Color? insideHorizontalBorderColor = insideHorizontalBorder.Color?.HasValue == true
                     ? insideHorizontalBorder.Color.Value.FromText()
                     : null;
 
@@ -697,7 +704,7 @@ public static class HtmlNodeExtensions
         var tableCellProperties = tableStyleProperties.Descendants<TableStyleConditionalFormattingTableCellProperties>().FirstOrDefault();
         if (tableCellProperties != null)
         {
-            if (!tableCellProperties.Descendants<TableCellBorders>().Any())
+            if (tableCellProperties.Descendants<Bold>().Any())
             {
                 node.SetStyle("font-weight:bold");
             }
