@@ -234,7 +234,7 @@ public static class NotificationExtensions
             return null;
         }
 
-        return new MailAddress(notificationRecipient.EmailAddress, notificationRecipient.DisplayName, Encoding.UTF8);
+        return MailAddress.TryCreate(notificationRecipient.EmailAddress, notificationRecipient.DisplayName, Encoding.UTF8, out var mailAddress) ? mailAddress : null;
     }
 
     private static bool IsValid(this NotificationRecipient notificationRecipient)
