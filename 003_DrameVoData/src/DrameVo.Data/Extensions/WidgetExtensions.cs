@@ -4,7 +4,7 @@ public static class WidgetExtensions
 {
     private static void UpdateFromSvg(Widget widget)
     {
-        var tempFileInfo = new FileInfo(Path.GetTempFileName() + ".svg");
+        var tempFileInfo = new FileInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".svg"));
 
         try
         {
