@@ -41,6 +41,16 @@ public class XmlNodeExtensionsTests
     }
 
     [Fact]
+    public void Compact_JoinsAdjacentTextsAndKeepsTabsInTheirPlace()
+    {
+        var run = new W.Run(new W.RunProperties(), new W.Text("a"), new W.Text("b"), new W.TabChar(), new W.Text("c"));
+
+        new W.Paragraph(run).Compact();
+
+        Assert.Equal(["RunProperties", "Text:ab", "TabChar", "Text:c"], run.ChildElements.Select(child => child is W.Text text ? $"Text:{text.Text}" : child.GetType().Name));
+    }
+
+    [Fact]
     public void HideWhenEmpty_SpacesEmptyParagraphsOutsideTablesOnly()
     {
         var looseParagraph = new A.Paragraph(new A.ParagraphProperties(), new A.Run(new A.Text("")));

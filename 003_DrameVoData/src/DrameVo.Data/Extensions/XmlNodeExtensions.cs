@@ -153,7 +153,9 @@ public static partial class XmlNodeExtensions
             if ( curNodeAndOffset.Node.IsText() )
             {
                 var textVal = curNodeAndOffset.Node.InnerText;
-                for ( var textPos = curNodeAndOffset.Offset; textPos < textVal.Length; ++textPos )
+                var forwards = searchDirection == SearchDirection.Forwards;
+                var startPos = forwards ? curNodeAndOffset.Offset : ReferenceEquals( curNodeAndOffset, nodeAndOffset ) ? Math.Min( curNodeAndOffset.Offset, textVal.Length - 1 ) : textVal.Length - 1;
+                for ( var textPos = startPos; forwards ? textPos < textVal.Length : textPos >= 0; textPos += forwards ? 1 : -1 )
                 {
                     if ( characters.Contains( textVal[textPos] ) )
                     {
@@ -279,7 +281,10 @@ public static partial class XmlNodeExtensions
         {
             if ( curNodeAndOffset.Node.IsText() )
             {
-                var searchIndex = curNodeAndOffset.Node.InnerText.IndexOf( s, curNodeAndOffset.Offset, StringComparison.InvariantCulture );
+                var textVal = curNodeAndOffset.Node.InnerText;
+                var searchIndex = searchDirection == SearchDirection.Forwards
+                    ? textVal.IndexOf( s, curNodeAndOffset.Offset, StringComparison.InvariantCulture )
+                    : textVal.LastIndexOf( s, ReferenceEquals( curNodeAndOffset, nodeAndOffset ) ? Math.Max( Math.Min( curNodeAndOffset.Offset + s.Length - 1, textVal.Length - 1 ), 0 ) : Math.Max( textVal.Length - 1, 0 ), StringComparison.InvariantCulture );
                 if ( searchIndex != -1 )
                 {
                     return curNodeAndOffset.CloneWithNewOffset( searchIndex );
@@ -353,6 +358,10 @@ public static partial class XmlNodeExtensions
     public static OpenXmlElement? NextNodeAny( this OpenXmlElement node, SearchDirection searchDirection, NodeLocation nodeLocation = NodeLocation.InternalOrExternal )
     {
         var currentNode = node ?? throw new ArgumentNullException( nameof( node ) );
+        if ( nodeLocation == NodeLocation.InternalOnly && !currentNode.HasChildren )
+        {
+            return null;
+        }
 
         var movementDirection = nodeLocation == NodeLocation.ExternalOnly ? MovementDirection.Up : MovementDirection.None;
         while ( currentNode != null )
@@ -397,6 +406,10 @@ public static partial class XmlNodeExtensions
     public static OpenXmlElement? NextNode( this OpenXmlElement node, Type[] types, SearchDirection searchDirection, NodeLocation nodeLocation = NodeLocation.InternalOrExternal )
     {
         var currentNode = node ?? throw new ArgumentNullException( nameof( node ) );
+        if ( nodeLocation == NodeLocation.InternalOnly && !currentNode.HasChildren )
+        {
+            return null;
+        }
 
         var movementDirection = nodeLocation == NodeLocation.ExternalOnly ? MovementDirection.Up : MovementDirection.None;
         while ( currentNode != null )
@@ -595,15 +608,26 @@ public static partial class XmlNodeExtensions
 
     private static void CombineAdjacentTexts( this W.Run run )
     {
-        var textElements = run.Descendants<W.Text>().ToList();
-        var allTextForRunElement = new W.Text( run.InnerText ) { Space = SpaceProcessingModeValues.Preserve };
+        W.Text? allTextForRunElement = null;
 
-        foreach ( var textElement in textElements )
+        foreach ( var child in run.ChildElements.ToList() )
         {
+            if ( child is not W.Text textElement )
+            {
+                allTextForRunElement = null;
+                continue;
+            }
+
+            if ( allTextForRunElement == null )
+            {
+                allTextForRunElement = new W.Text( textElement.Text ) { Space = SpaceProcessingModeValues.Preserve };
+                run.ReplaceChild( allTextForRunElement, textElement );
+                continue;
+            }
+
+            allTextForRunElement.Text += textElement.Text;
             textElement.Remove();
         }
-
-        run.AppendChild( allTextForRunElement );
     }
 
     /// <summary>
