@@ -16,9 +16,7 @@ public class JTokenComparer : IEqualityComparer<JToken>
     {
         if (x != null && y != null)
         {
-            return x
-                .Zip(y, JToken.DeepEquals)
-                .All(result => result);
+            return JToken.DeepEquals(x, y);
         }
         return false;
     }
