@@ -21,6 +21,20 @@ public class JiraHelperTests
     }
 
     [Fact]
+    public void JiraMarkupToHtml_TextWithAngleBrackets_IsEncoded()
+    {
+        Assert.Equal("<p>a &lt;b&gt; c</p>", JiraHelper.JiraMarkupToHtml("a <b> c"));
+    }
+
+    [Fact]
+    public void JiraTextToXmlRuns_NestedFormats_GiveTheTextOnceWithItsSpaces()
+    {
+        var runs = JiraHelper.JiraTextToXmlRuns("a *_b_* c");
+
+        Assert.Equal("a b c", string.Concat(runs.Select(run => run.InnerText)));
+    }
+
+    [Fact]
     public void JiraMarkupToHtml_EmptyInput_IsEmpty()
     {
         Assert.Equal(string.Empty, JiraHelper.JiraMarkupToHtml(string.Empty));

@@ -288,7 +288,7 @@ public static partial class JiraHelper
 
     private static string InlineToHtml(string text)
     {
-        var result = ApplyLinks(text);
+        var result = ApplyLinks(HtmlEncode(text));
         result = ApplyImages(result);
 
         foreach (var formatType in Enum.GetValues<FormatType>())
@@ -345,7 +345,7 @@ public static partial class JiraHelper
 
     private static string RenderLink(string url, string label)
     {
-        return $"<a href=\"{HtmlEncode(url)}\" target=\"_blank\" rel=\"noopener noreferrer\">{label}</a>";
+        return $"<a href=\"{HtmlEncode(WebUtility.HtmlDecode(url))}\" target=\"_blank\" rel=\"noopener noreferrer\">{label}</a>";
     }
 
     private static bool IsSafeUrl(string url)
@@ -596,7 +596,7 @@ public static partial class JiraHelper
             var textRun = new Run();
             var runProperties = new RunProperties();
             textRun.AppendChild(runProperties);
-            textRun.AppendChild(new Text(text.InnerText));
+            textRun.AppendChild(new Text(text.InnerText) { Space = SpaceProcessingModeValues.Preserve });
             var parentName = text.ParentNode.Name;
 
             switch (text.Name)
@@ -619,7 +619,11 @@ public static partial class JiraHelper
                     break;
 
                 default:
-                    run.Add(textRun);
+                    if (parentName == "#document")
+                    {
+                        run.Add(textRun);
+                    }
+
                     break;
             }
         }
