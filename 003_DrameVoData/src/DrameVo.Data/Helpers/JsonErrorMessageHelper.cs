@@ -24,7 +24,7 @@ public static partial class JsonErrorMessageHelper
         if (delegateMatch.Success)
         {
             var property = delegateMatch.Groups[2].Success ? delegateMatch.Groups[2].Value : null;
-            var delegateType = delegateMatch.Groups[1].Success ? delegateMatch.Groups[1].Value : null;
+            var delegateType = delegateMatch.Groups["owner"].Success ? delegateMatch.Groups["owner"].Value : null;
             if (!string.IsNullOrEmpty(property) && !string.IsNullOrEmpty(delegateType))
             {
                 return GetInvalidPropertyMessage(property, delegateType);
@@ -266,6 +266,6 @@ public static partial class JsonErrorMessageHelper
     [GeneratedRegex(@"System\.([a-zA-Z0-9`]+)(?:\]|\.|$)")]
     private static partial Regex SystemTypeExtractionRegex();
 
-    [GeneratedRegex(@"Serialization and deserialization of '([^']+)' instances is not supported\. The unsupported member type is located on type '[^']+'. Path: \$\.([a-zA-Z0-9_\.]+)", RegexOptions.Compiled)]
+    [GeneratedRegex(@"Serialization and deserialization of '([^']+)' instances is not supported\. The unsupported member type is located on type '(?<owner>[^']+)'. Path: \$\.([a-zA-Z0-9_\.]+)", RegexOptions.Compiled)]
     private static partial Regex UnsupportedDelegateSerializationRegex();
 }
