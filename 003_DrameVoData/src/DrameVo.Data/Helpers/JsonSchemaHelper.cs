@@ -66,6 +66,15 @@ public static class JsonSchemaHelper
             return new { type = "string", @enum = names };
         }
 
+        // Dictionaries
+        var dictionaryType = type.IsGenericType && type.GetGenericTypeDefinition() == typeof(IDictionary<,>)
+            ? type
+            : type.GetInterfaces().FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IDictionary<,>));
+        if (dictionaryType != null)
+        {
+            return new { type = "object", additionalProperties = GenerateSchemaObject(dictionaryType.GetGenericArguments()[1], visited) };
+        }
+
         // Arrays and lists
         if (typeof(IEnumerable).IsAssignableFrom(type) && type != typeof(string))
         {
@@ -89,6 +98,7 @@ public static class JsonSchemaHelper
                     p => p.Name,
                     p => GenerateSchemaObject(p.PropertyType, visited)
                 );
+            visited.Remove(type);
 
             // If the type has no properties (e.g., enum handled above), treat as string
             if (properties.Count == 0)
