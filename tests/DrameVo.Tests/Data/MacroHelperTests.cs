@@ -19,6 +19,16 @@ public class MacroHelperTests
     }
 
     [Fact]
+    public void UpdateReportJobVariables_PlainMacroWithoutAColon_ReadsItsParameters()
+    {
+        var variables = new ReportJobVariables();
+
+        Assert.Null(MacroHelper.UpdateReportJobVariablesOrReturnErrorMessage(new ReportJobVariables(), "[Today]"));
+        Assert.Null(MacroHelper.UpdateReportJobVariablesOrReturnErrorMessage(variables, "[Today, storeAs=x]"));
+        Assert.Equal("x", variables["storeAs"]);
+    }
+
+    [Fact]
     public void UpdateReportJobVariables_WithABadParameter_ReturnsTheErrorMessage()
     {
         Assert.Equal("Unexpected character at end of escaped value.",

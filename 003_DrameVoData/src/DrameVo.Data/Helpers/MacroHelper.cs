@@ -147,6 +147,12 @@ public static class MacroHelper
                         case ':':
                             parseMode = ParseMode.AfterColon;
                             break;
+                        case ']':
+                            parseMode = ParseMode.Done;
+                            break;
+                        case ',':
+                            parseMode = ParseMode.Parameter;
+                            break;
                         default:
                             sbMacroType.Append(ch);
                             break;
