@@ -15,7 +15,7 @@ public class TicketWorkflow : NamedItem {
 
 	#region Properties (db columns)
 
-	[Comment("Identifier of the Tenant that owns this workflow configuration; enables tenant-specific workflows with shared system defaults. Null indicates a shared, system-wide workflow available to all tenants"), Required]
+	[Comment("Identifier of the Tenant that owns this workflow configuration; enables tenant-specific workflows with shared system defaults. Null indicates a shared, system-wide workflow available to all tenants")]
 	public int? TenantId { get; set; }
 	[Comment("Indicates whether this workflow configuration is active and available for use in ticket processing")]
 	public bool IsActive { get; set; } = true;
