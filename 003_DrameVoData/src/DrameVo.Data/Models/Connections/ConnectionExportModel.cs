@@ -189,12 +189,13 @@ public partial class ConnectionExportModel
 
         try
         {
-            if (JsonNode.Parse(configJson) is not JsonObject node)
+            var node = JsonNode.Parse(configJson);
+            if (node is not JsonObject and not JsonArray)
             {
                 return configJson;
             }
 
-            ScrubJsonObject(node);
+            ScrubJsonNode(node);
 
             // Use compact (no indentation) output for the scrubbed configuration.
             return node.ToJsonString(new JsonSerializerOptions { WriteIndented = false });
@@ -215,15 +216,30 @@ public partial class ConnectionExportModel
             {
                 keysToRemove.Add(kvp.Key);
             }
-            else if (kvp.Value is JsonObject nestedObject)
+            else
             {
-                ScrubJsonObject(nestedObject);
+                ScrubJsonNode(kvp.Value);
             }
         }
 
         foreach (var key in keysToRemove)
         {
             jsonObject[key] = "";
+        }
+    }
+
+    private static void ScrubJsonNode(JsonNode? jsonNode)
+    {
+        if (jsonNode is JsonObject nestedObject)
+        {
+            ScrubJsonObject(nestedObject);
+        }
+        else if (jsonNode is JsonArray jsonArray)
+        {
+            foreach (var item in jsonArray)
+            {
+                ScrubJsonNode(item);
+            }
         }
     }
 
