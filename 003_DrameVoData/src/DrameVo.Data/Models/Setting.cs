@@ -94,7 +94,7 @@ public sealed class SettingAttribute : Attribute
     /// </summary>
     public static int GetInt32MaxPermitted(SettingKey settingKey)
     {
-        return GetAttribute(settingKey)?._intMax ?? 33;
+        return GetAttribute(settingKey)?._intMax ?? int.MaxValue;
     }
 
     /// <summary>
