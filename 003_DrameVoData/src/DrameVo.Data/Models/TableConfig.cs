@@ -76,7 +76,7 @@ public class TableConfig
                                 //    updated by one)
                                 foreach (var cell in RowConfigs[rowConfigsIndex].Cells.Where(
                                             cell =>
-                                                cell.RelativePosition.Col > currentCell.RelativePosition.Col
+                                                cell.RelativePosition.Col >= extraCell.RelativePosition.Col
                                         )
                                     )
                                 {
