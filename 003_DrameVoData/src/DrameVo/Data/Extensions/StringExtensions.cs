@@ -153,14 +153,16 @@ public static partial class StringExtensions
 
     public static string ReplaceLastOccurrence(this string source, string find, string replace)
     {
-        return source.Remove(source.LastIndexOf(find, StringComparison.Ordinal), find.Length)
-            .Insert(source.LastIndexOf(find, StringComparison.Ordinal), replace);
+        var index = source.LastIndexOf(find, StringComparison.Ordinal);
+        return index < 0 ? source : source.Remove(index, find.Length)
+            .Insert(index, replace);
     }
 
     public static string ReplaceFirstOccurrence(this string source, string find, string replace)
     {
-        return source.Remove(source.IndexOf(find, StringComparison.Ordinal), find.Length)
-            .Insert(source.IndexOf(find, StringComparison.Ordinal), replace);
+        var index = source.IndexOf(find, StringComparison.Ordinal);
+        return index < 0 ? source : source.Remove(index, find.Length)
+            .Insert(index, replace);
     }
 
     public static string ToHumanReadableString(this IEnumerable<object>? enumerable,
