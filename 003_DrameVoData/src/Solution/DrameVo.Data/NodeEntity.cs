@@ -5,7 +5,7 @@ namespace DrameVo.Data;
 
 public class NodeEntity : NamedGuidIdentifiedEntity
 {
-    [ForeignKey("ParentNode")]
+    [ForeignKey("Parent")]
     public required Guid ParentId { get; set; }
 
     [MaxLength(1000)]
