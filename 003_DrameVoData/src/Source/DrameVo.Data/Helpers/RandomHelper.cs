@@ -31,7 +31,7 @@ public static class RandomHelper
     {
         var buffer = new byte[8];
         _randomNumberGenerator.GetBytes(buffer);
-        return BitConverter.ToDouble(buffer, 0);
+        return (BitConverter.ToUInt64(buffer, 0) >> 11) / (double)(1UL << 53);
     }
 
     public static int GenerateInt(int min = 0, int max = int.MaxValue)
