@@ -44,7 +44,7 @@ public static partial class RestrictedQueryMacroHelper
     [GeneratedRegex(@"DROP\s+", RegexOptions.IgnoreCase)]
     private static partial Regex DropRegex();
 
-    [GeneratedRegex(@"EXEC\s+", RegexOptions.IgnoreCase)]
+    [GeneratedRegex(@"EXEC(UTE)?[\s(]", RegexOptions.IgnoreCase)]
     private static partial Regex ExecRegex();
 
     [GeneratedRegex(@"INSERT\s+", RegexOptions.IgnoreCase)]
