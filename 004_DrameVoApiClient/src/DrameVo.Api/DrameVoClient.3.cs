@@ -137,7 +137,7 @@ namespace DrameVo.Api
         {
             try
             {
-                string encodedFilename = Convert.ToBase64String(Encoding.UTF8.GetBytes(filename));
+                string encodedFilename = System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(Encoding.UTF8.GetBytes(filename)));
                 string requestUri = $"files('{encodedFilename}')/$value?fileType={fileType}";
 
                 _logger.LogDebug("Downloading file: {Filename} (FileType: {FileType}) - API URL: {Url}",
@@ -191,7 +191,7 @@ namespace DrameVo.Api
         {
             try
             {
-                string encodedSource = Convert.ToBase64String(Encoding.UTF8.GetBytes(source));
+                string encodedSource = System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(Encoding.UTF8.GetBytes(source)));
                 string function = $"files('{encodedSource}')/Copy";
                 await _client.CallActionAsync<FileModel>(
                     function,
@@ -252,7 +252,7 @@ namespace DrameVo.Api
         {
             try
             {
-                string encodedPath = Convert.ToBase64String(Encoding.UTF8.GetBytes(filename));
+                string encodedPath = System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(Encoding.UTF8.GetBytes(filename)));
 
                 var requestUri = $"files('{encodedPath}')/GetDetails";
 
@@ -306,7 +306,7 @@ namespace DrameVo.Api
         {
             try
             {
-                string encodedFilename = Convert.ToBase64String(Encoding.UTF8.GetBytes(filename));
+                string encodedFilename = System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(Encoding.UTF8.GetBytes(filename)));
                 string requestUri = $"files('{encodedFilename}')/$value?fileType={FileType.PageImage}&page={pageNumber}";
 
                 _logger.LogDebug("Downloading file page: {Filename}, page {PageNumber} - API URL: {Url}",
