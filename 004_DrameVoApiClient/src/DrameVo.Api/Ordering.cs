@@ -96,7 +96,7 @@ public static class Ordering
             throw new NotSupportedException("Must be a member expression in the form \"x => x.PropertyName\"");
         }
 
-        existing.Add(new KeyValuePair<string, OrderByDirection>(onlyIfWeHaveOne.Member.Name, direction));
+        existing.Add(new KeyValuePair<string, OrderByDirection>(ToODataPath(onlyIfWeHaveOne.ToString()), direction));
         return existing;
     }
 
@@ -105,7 +105,7 @@ public static class Ordering
         // Handle both MemberExpression (regular properties) and MethodCallExpression (extension methods)
         if (operand is MemberExpression memberExpression)
         {
-            return memberExpression.Member.Name;
+            return ToODataPath(memberExpression.ToString());
         }
         else if (operand is MethodCallExpression methodCallExpression)
         {
