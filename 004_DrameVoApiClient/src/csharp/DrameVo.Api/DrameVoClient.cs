@@ -186,9 +186,30 @@ public partial class DrameVoClient : IDisposable
 		return CountAsync(new Filter<T>(predicate), superAdminBehaviour, cancellationToken);
 	}
 
-	public virtual Task<int> CountAsync<T>(Filter<T> filter, DateTime startDateTime, DateTime endDateTime, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+	public virtual async Task<int> CountAsync<T>(Filter<T> filter, DateTime startDateTime, DateTime endDateTime, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
 	{
-		return CountAsync(filter, superAdminBehaviour, cancellationToken);
+		try
+		{
+			var query = _client.For<T>(GetEntitySetName<T>());
+			query = query.WithHeader("Created-Start-Date-Time", startDateTime.ToString("o"));
+			query = query.WithHeader("Created-End-Date-Time", endDateTime.ToString("o"));
+
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				query = query.WithHeader("X-All-Tenants", bool.TrueString);
+			}
+
+			if (filter?.Expression is not null)
+			{
+				query = query.Filter(filter.Expression);
+			}
+
+			return (int)await _client.GetCountAsync<T>(query, cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
 	}
 
 	public virtual async Task<int> CountAsync<T>(Filter<T>? filter = null, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
