@@ -1,106 +1,128 @@
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Wordprocessing;
 
-namespace DrameVo.Data.Helpers;
-
-public static partial class XmlTableStyleHelper
+namespace DrameVo.Data.Helpers
 {
-    private static Style GetTableStyleTableGrid(bool createLightVariant = false)
+    public static partial class XmlTableStyleHelper
     {
-        var styleId = createLightVariant ? "TableGridLight" : "TableGrid";
-        var styleName = createLightVariant ? "Grid Table Light" : "Table Grid";
-
-        var tableStyle = new Style { Type = StyleValues.Table, StyleId = styleId };
-
-        var styleNameTableGrid = new StyleName { Val = styleName };
-
-        var basedOn = new BasedOn { Val = "TableNormal" };
-
-        var uiPriority = new UIPriority { Val = createLightVariant ? 40 : 39 };
-
-        var rsid = new Rsid { Val = createLightVariant ? "00740E1E" : "00044CF1" };
-
-        var paragraphPropertiesGrid = new StyleParagraphProperties();
-        var spacingBetweenLines = new SpacingBetweenLines
-            { After = "0", Line = "240", LineRule = LineSpacingRuleValues.Auto };
-
-        paragraphPropertiesGrid.Append(spacingBetweenLines);
-
-        var tableStyleProperties = new StyleTableProperties();
-        var tableBorders = new TableBorders();
-        var topBorder = new TopBorder
-            { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
+        public static Style GenerateStandardTableStyle(string styleName)
         {
-            topBorder.Color = "BFBFBF";
-            topBorder.ThemeColor = ThemeColorValues.Background1;
-            topBorder.ThemeShade = "BF";
+            try
+            {
+                return styleName switch
+                {
+                    "Table Grid" => GetTableStyleTableGrid(false),
+                    "Table Grid Light" => GetTableStyleTableGrid(true),
+                    "Plain Table 1" => GetTableStylePlainTable1(),
+                    "Plain Table 2" => GetTableStylePlainTable2(),
+                    "Plain Table 3" => GetTableStylePlainTable3(),
+                    "Plain Table 4" => GetTableStylePlainTable4(),
+                    "Plain Table 5" => GetTableStylePlainTable5(),
+                    "Grid Table 1 Light" => GetTableStyleGridTable1(ThemeColorValues.Text1),
+                    "Grid Table 1 Light Accent 1" => GetTableStyleGridTable1(ThemeColorValues.Accent1),
+                    "Grid Table 1 Light Accent 2" => GetTableStyleGridTable1(ThemeColorValues.Accent2),
+                    "Grid Table 1 Light Accent 3" => GetTableStyleGridTable1(ThemeColorValues.Accent3),
+                    "Grid Table 1 Light Accent 4" => GetTableStyleGridTable1(ThemeColorValues.Accent4),
+                    "Grid Table 1 Light Accent 5" => GetTableStyleGridTable1(ThemeColorValues.Accent5),
+                    "Grid Table 1 Light Accent 6" => GetTableStyleGridTable1(ThemeColorValues.Accent6),
+                    "Grid Table 2" => GetTableStyleGridTable2(ThemeColorValues.Text1),
+                    "Grid Table 2 Accent 1" => GetTableStyleGridTable2(ThemeColorValues.Accent1),
+                    "Grid Table 2 Accent 2" => GetTableStyleGridTable2(ThemeColorValues.Accent2),
+                    "Grid Table 2 Accent 3" => GetTableStyleGridTable2(ThemeColorValues.Accent3),
+                    "Grid Table 2 Accent 4" => GetTableStyleGridTable2(ThemeColorValues.Accent4),
+                    "Grid Table 2 Accent 5" => GetTableStyleGridTable2(ThemeColorValues.Accent5),
+                    "Grid Table 2 Accent 6" => GetTableStyleGridTable2(ThemeColorValues.Accent6),
+                    "Grid Table 3" => GetTableStyleGridTable3(ThemeColorValues.Text1),
+                    "Grid Table 3 Accent 1" => GetTableStyleGridTable3(ThemeColorValues.Accent1),
+                    "Grid Table 3 Accent 2" => GetTableStyleGridTable3(ThemeColorValues.Accent2),
+                    "Grid Table 3 Accent 3" => GetTableStyleGridTable3(ThemeColorValues.Accent3),
+                    "Grid Table 3 Accent 4" => GetTableStyleGridTable3(ThemeColorValues.Accent4),
+                    "Grid Table 3 Accent 5" => GetTableStyleGridTable3(ThemeColorValues.Accent5),
+                    "Grid Table 3 Accent 6" => GetTableStyleGridTable3(ThemeColorValues.Accent6),
+                    "Grid Table 4" => GetTableStyleGridTable4(ThemeColorValues.Text1),
+                    "Grid Table 4 Accent 1" => GetTableStyleGridTable4(ThemeColorValues.Accent1),
+                    "Grid Table 4 Accent 2" => GetTableStyleGridTable4(ThemeColorValues.Accent2),
+                    "Grid Table 4 Accent 3" => GetTableStyleGridTable4(ThemeColorValues.Accent3),
+                    "Grid Table 4 Accent 4" => GetTableStyleGridTable4(ThemeColorValues.Accent4),
+                    "Grid Table 4 Accent 5" => GetTableStyleGridTable4(ThemeColorValues.Accent5),
+                    "Grid Table 4 Accent 6" => GetTableStyleGridTable4(ThemeColorValues.Accent6),
+                    "Grid Table 5 Dark" => GetTableStyleGridTable5(ThemeColorValues.Text1),
+                    "Grid Table 5 Dark Accent 1" => GetTableStyleGridTable5(ThemeColorValues.Accent1),
+                    "Grid Table 5 Dark Accent 2" => GetTableStyleGridTable5(ThemeColorValues.Accent2),
+                    "Grid Table 5 Dark Accent 3" => GetTableStyleGridTable5(ThemeColorValues.Accent3),
+                    "Grid Table 5 Dark Accent 4" => GetTableStyleGridTable5(ThemeColorValues.Accent4),
+                    "Grid Table 5 Dark Accent 5" => GetTableStyleGridTable5(ThemeColorValues.Accent5),
+                    "Grid Table 5 Dark Accent 6" => GetTableStyleGridTable5(ThemeColorValues.Accent6),
+                    "Grid Table 6 Colorful" => GetTableStyleGridTable6(ThemeColorValues.Text1),
+                    "Grid Table 6 Colorful Accent 1" => GetTableStyleGridTable6(ThemeColorValues.Accent1),
+                    "Grid Table 6 Colorful Accent 2" => GetTableStyleGridTable6(ThemeColorValues.Accent2),
+                    "Grid Table 6 Colorful Accent 3" => GetTableStyleGridTable6(ThemeColorValues.Accent3),
+                    "Grid Table 6 Colorful Accent 4" => GetTableStyleGridTable6(ThemeColorValues.Accent4),
+                    "Grid Table 6 Colorful Accent 5" => GetTableStyleGridTable6(ThemeColorValues.Accent5),
+                    "Grid Table 6 Colorful Accent 6" => GetTableStyleGridTable6(ThemeColorValues.Accent6),
+                    "Grid Table 7 Colorful" => GetTableStyleGridTable7(ThemeColorValues.Text1),
+                    "Grid Table 7 Colorful Accent 1" => GetTableStyleGridTable7(ThemeColorValues.Accent1),
+                    "Grid Table 7 Colorful Accent 2" => GetTableStyleGridTable7(ThemeColorValues.Accent2),
+                    "Grid Table 7 Colorful Accent 3" => GetTableStyleGridTable7(ThemeColorValues.Accent3),
+                    "Grid Table 7 Colorful Accent 4" => GetTableStyleGridTable7(ThemeColorValues.Accent4),
+                    "Grid Table 7 Colorful Accent 5" => GetTableStyleGridTable7(ThemeColorValues.Accent5),
+                    "Grid Table 7 Colorful Accent 6" => GetTableStyleGridTable7(ThemeColorValues.Accent6),
+                    "List Table 1 Light" => GetTableStyleListTable1(ThemeColorValues.Text1),
+                    "List Table 1 Light Accent 1" => GetTableStyleListTable1(ThemeColorValues.Accent1),
+                    "List Table 1 Light Accent 2" => GetTableStyleListTable1(ThemeColorValues.Accent2),
+                    "List Table 1 Light Accent 3" => GetTableStyleListTable1(ThemeColorValues.Accent3),
+                    "List Table 1 Light Accent 4" => GetTableStyleListTable1(ThemeColorValues.Accent4),
+                    "List Table 1 Light Accent 5" => GetTableStyleListTable1(ThemeColorValues.Accent5),
+                    "List Table 1 Light Accent 6" => GetTableStyleListTable1(ThemeColorValues.Accent6),
+                    "List Table 2" => GetTableStyleListTable2(ThemeColorValues.Text1),
+                    "List Table 2 Accent 1" => GetTableStyleListTable2(ThemeColorValues.Accent1),
+                    "List Table 2 Accent 2" => GetTableStyleListTable2(ThemeColorValues.Accent2),
+                    "List Table 2 Accent 3" => GetTableStyleListTable2(ThemeColorValues.Accent3),
+                    "List Table 2 Accent 4" => GetTableStyleListTable2(ThemeColorValues.Accent4),
+                    "List Table 2 Accent 5" => GetTableStyleListTable2(ThemeColorValues.Accent5),
+                    "List Table 2 Accent 6" => GetTableStyleListTable2(ThemeColorValues.Accent6),
+                    "List Table 3" => GetTableStyleListTable3(ThemeColorValues.Text1),
+                    "List Table 3 Accent 1" => GetTableStyleListTable3(ThemeColorValues.Accent1),
+                    "List Table 3 Accent 2" => GetTableStyleListTable3(ThemeColorValues.Accent2),
+                    "List Table 3 Accent 3" => GetTableStyleListTable3(ThemeColorValues.Accent3),
+                    "List Table 3 Accent 4" => GetTableStyleListTable3(ThemeColorValues.Accent4),
+                    "List Table 3 Accent 5" => GetTableStyleListTable3(ThemeColorValues.Accent5),
+                    "List Table 3 Accent 6" => GetTableStyleListTable3(ThemeColorValues.Accent6),
+                    "List Table 4" => GetTableStyleListTable4(ThemeColorValues.Text1),
+                    "List Table 4 Accent 1" => GetTableStyleListTable4(ThemeColorValues.Accent1),
+                    "List Table 4 Accent 2" => GetTableStyleListTable4(ThemeColorValues.Accent2),
+                    "List Table 4 Accent 3" => GetTableStyleListTable4(ThemeColorValues.Accent3),
+                    "List Table 4 Accent 4" => GetTableStyleListTable4(ThemeColorValues.Accent4),
+                    "List Table 4 Accent 5" => GetTableStyleListTable4(ThemeColorValues.Accent5),
+                    "List Table 4 Accent 6" => GetTableStyleListTable4(ThemeColorValues.Accent6),
+                    "List Table 5 Dark" => GetTableStyleListTable5(ThemeColorValues.Text1),
+                    "List Table 5 Dark Accent 1" => GetTableStyleListTable5(ThemeColorValues.Accent1),
+                    "List Table 5 Dark Accent 2" => GetTableStyleListTable5(ThemeColorValues.Accent2),
+                    "List Table 5 Dark Accent 3" => GetTableStyleListTable5(ThemeColorValues.Accent3),
+                    "List Table 5 Dark Accent 4" => GetTableStyleListTable5(ThemeColorValues.Accent4),
+                    "List Table 5 Dark Accent 5" => GetTableStyleListTable5(ThemeColorValues.Accent5),
+                    "List Table 5 Dark Accent 6" => GetTableStyleListTable5(ThemeColorValues.Accent6),
+                    "List Table 6 Colorful" => GetTableStyleListTable6(ThemeColorValues.Text1),
+                    "List Table 6 Colorful Accent 1" => GetTableStyleListTable6(ThemeColorValues.Accent1),
+                    "List Table 6 Colorful Accent 2" => GetTableStyleListTable6(ThemeColorValues.Accent2),
+                    "List Table 6 Colorful Accent 3" => GetTableStyleListTable6(ThemeColorValues.Accent3),
+                    "List Table 6 Colorful Accent 4" => GetTableStyleListTable6(ThemeColorValues.Accent4),
+                    "List Table 6 Colorful Accent 5" => GetTableStyleListTable6(ThemeColorValues.Accent5),
+                    "List Table 6 Colorful Accent 6" => GetTableStyleListTable6(ThemeColorValues.Accent6),
+                    "List Table 7 Colorful" => GetTableStyleListTable7(ThemeColorValues.Text1),
+                    "List Table 7 Colorful Accent 1" => GetTableStyleListTable7(ThemeColorValues.Accent1),
+                    "List Table 7 Colorful Accent 2" => GetTableStyleListTable7(ThemeColorValues.Accent2),
+                    "List Table 7 Colorful Accent 3" => GetTableStyleListTable7(ThemeColorValues.Accent3),
+                    "List Table 7 Colorful Accent 4" => GetTableStyleListTable7(ThemeColorValues.Accent4),
+                    "List Table 7 Colorful Accent 5" => GetTableStyleListTable7(ThemeColorValues.Accent5),
+                    "List Table 7 Colorful Accent 6" => GetTableStyleListTable7(ThemeColorValues.Accent6),
+                    _ => null
+                };
+            }
+            catch
+            {
+                return null;
+            }
         }
-
-        var leftBorder = new LeftBorder { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
-        {
-            leftBorder.Color = "BFBFBF";
-            leftBorder.ThemeColor = ThemeColorValues.Background1;
-            leftBorder.ThemeShade = "BF";
-        }
-
-        var bottomBorder = new BottomBorder { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
-        {
-            bottomBorder.Color = "BFBFBF";
-            bottomBorder.ThemeColor = ThemeColorValues.Background1;
-            bottomBorder.ThemeShade = "BF";
-        }
-
-        var rightBorder = new RightBorder { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
-        {
-            rightBorder.Color = "BFBFBF";
-            rightBorder.ThemeColor = ThemeColorValues.Background1;
-            rightBorder.ThemeShade = "BF";
-        }
-
-        var insideHorizontalBorder = new InsideHorizontalBorder
-            { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
-        {
-            insideHorizontalBorder.Color = "BFBFBF";
-            insideHorizontalBorder.ThemeColor = ThemeColorValues.Background1;
-            insideHorizontalBorder.ThemeShade = "BF";
-        }
-
-        var insideVerticalBorder = new InsideVerticalBorder
-            { Val = BorderValues.Single, Color = "auto", Size = 4U, Space = 0U };
-
-        if (createLightVariant)
-        {
-            insideVerticalBorder.Color = "BFBFBF";
-            insideVerticalBorder.ThemeColor = ThemeColorValues.Background1;
-            insideVerticalBorder.ThemeShade = "BF";
-        }
-
-        tableBorders.Append(topBorder);
-        tableBorders.Append(leftBorder);
-        tableBorders.Append(bottomBorder);
-        tableBorders.Append(rightBorder);
-        tableBorders.Append(insideHorizontalBorder);
-        tableBorders.Append(insideVerticalBorder);
-
-        tableStyleProperties.Append(tableBorders);
-
-        tableStyle.Append(styleNameTableGrid);
-        tableStyle.Append(basedOn);
-        tableStyle.Append(uiPriority);
-        tableStyle.Append(rsid);
-        tableStyle.Append(paragraphPropertiesGrid);
-        tableStyle.Append(tableStyleProperties);
-
-        return tableStyle;
     }
 }
