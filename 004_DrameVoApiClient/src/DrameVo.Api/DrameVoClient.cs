@@ -1,699 +1,534 @@
-using System.Diagnostics;
+using System.Collections.Concurrent;
 using System.Linq.Expressions;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Versioning;
 using System.Text;
 using System.Text.Json;
-using System.Text.Json.Nodes;
 using DrameVo.Api.Exceptions;
+using DrameVo.Api.Extensions;
+using DrameVo.Api.Models;
 using DrameVo.Api.Shared;
-using DrameVo.Api.Shared.Agent;
-using DrameVo.Api.Shared.Certifications;
-using DrameVo.Data;
-using DrameVo.Data.Enums.ElasticSearch;
-using DrameVo.Data.Models;
-using DrameVo.Data.Models.Connections;
-using DrameVo.Data.Models.ElasticSearchV9;
-using DrameVo.Data.Models.Versions;
+using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
 using PanoramicData.OData.Client;
 using PanoramicData.OData.Client.Exceptions;
+using AuthMechanism = DrameVo.Api.Shared.AuthMechanism;
+using Person = DrameVo.Data.Person;
 
 namespace DrameVo.Api;
 
 public partial class DrameVoClient : IDisposable
 {
-  public async Task<AdminEmailResponse> SendAdminEmailAsync(AdminEmailRequest request, CancellationToken cancellationToken = default)
-  {
-    ArgumentNullException.ThrowIfNull(request);
-
-    var json = JsonSerializer.Serialize(request, _jsonSerializerOptions);
-
-    try
-    {
-      using var content = new StringContent(json, Encoding.UTF8, "application/json");
-      using var response = await _httpClient.PostAsync(_emailUri, content, cancellationToken)
-                                            .ConfigureAwait(false);
-
-      response.EnsureSuccessStatusCode();
-
-      var responseContent = await response.Content.ReadAsStringAsync(cancellationToken)
-                                                  .ConfigureAwait(false);
-      var result = JsonSerializer.Deserialize<AdminEmailResponse>(responseContent, _jsonSerializerOptions);
-      return result ?? new AdminEmailResponse();
-    }
-    catch (HttpRequestException ex)
-    {
-      throw new DrameVoClientWebRequestException(ex.Message, ex);
-    }
-  }
-
-  public async Task<AgentRequest> UpdateAgentRequestAsync(AgentRequest agentRequest, CancellationToken cancellationToken)
-  {
-    ArgumentNullException.ThrowIfNull(agentRequest);
-    try
-    {
-      var payload = new
-      {
-        agentRequest.AgentResponseType,
-        agentRequest.ResponseColumns,
-        agentRequest.ResponseScalar,
-        agentRequest.ResponseRowsJson,
-        agentRequest.Exception,
-        agentRequest.ResponseOutputVariablesJson,
-        agentRequest.ResponseLogItems
-      };
-
-      var result = await _client.UpdateAsync<AgentRequest>(
-                                                           "AgentRequests",
-                                                           agentRequest.Id,
-                                                           payload,
-                                                           cancellationToken: cancellationToken)
-                                .ConfigureAwait(false);
-      return result;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<AgentRequest> CreateAgentRequestAsync(AgentRequest agentRequest, CancellationToken cancellationToken)
-  {
-    ArgumentNullException.ThrowIfNull(agentRequest);
-    try
-    {
-      var result = await _client.CreateAsync<AgentRequest>("AgentRequests", agentRequest, cancellationToken: cancellationToken)
-                                .ConfigureAwait(false);
-      return result;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<AgentRequest> GetAgentRequestAsync(Guid id, CancellationToken cancellationToken)
-  {
-    if (id == default)
-    {
-      throw new ArgumentException("A valid id must be provided", nameof(id));
-    }
-
-    try
-    {
-      return await _client
-                   .GetByKeyAsync<AgentRequest, Guid>(id, _client.For<AgentRequest>("AgentRequests"), cancellationToken)
-                   .ConfigureAwait(false) ??
-             throw new DrameVoClientNotFoundException($"AgentRequest {id} not found");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<AgentRequest> GetAgentResponseAsync(AgentRequest agentRequest, CancellationToken cancellationToken)
-  {
-    NotificationActionAsync? agentResponseAction = null;
-    try
-    {
-      if (agentRequest.TimeoutMs > _maxAgentResponseTimespan.TotalMilliseconds)
-      {
-        agentRequest.TimeoutMs = (int)_maxAgentResponseTimespan.TotalMilliseconds;
-      }
-
-      var id = agentRequest.Id.ToString();
-      var updateReceived = false;
-
-      await SubscribeAsync(agentResponseAction = _ =>
-                           {
-                             updateReceived = true;
-                             return Task.CompletedTask;
-                           },
-                           NotificationSubject.AgentRequest,
-                           NotificationType.AgentResponse,
-                           id
-                          )
-                 .ConfigureAwait(false);
-
-      await CreateAgentRequestAsync(agentRequest, cancellationToken)
-        .ConfigureAwait(false);
-
-      var stopWatch = Stopwatch.StartNew();
-      while (!updateReceived)
-      {
-        await Task.Delay(TimeSpan.FromMilliseconds(100), cancellationToken)
-                  .ConfigureAwait(false);
-
-        if (stopWatch.ElapsedMilliseconds > agentRequest.TimeoutMs)
-        {
-          var result = await GetAgentRequestAsync(agentRequest.Id, cancellationToken)
-            .ConfigureAwait(false);
-          if (result.AgentResponseType == AgentResponseType.Unknown)
-          {
-            result.Exception = new ExceptionModel
-            {
-              Message = $"Agent request exceeded the timeout of {agentRequest.TimeoutMs:N0}ms"
-            };
-          }
-
-          return result;
-        }
-      }
-
-      var finalResult = await GetAgentRequestAsync(agentRequest.Id, cancellationToken)
-        .ConfigureAwait(false);
-      return finalResult;
-    }
-    finally
-    {
-      Unsubscribe(agentResponseAction!,
-                  NotificationSubject.AgentRequest,
-                  NotificationType.AgentResponse,
-                  agentRequest.Id.ToString());
-    }
-  }
-
-  public static async Task<string> GetVersionAsync(Uri uri, CancellationToken cancellationToken)
-  {
-    // Use shared handler and do not dispose it with the client
-    using var client = new HttpClient(_sharedHttpMessageHandler, disposeHandler: false)
-    {
-      BaseAddress = uri
-    };
-
-    using var response = await client.GetAsync(new Uri("/version", UriKind.Relative), cancellationToken)
-                                     .ConfigureAwait(false);
-    if (response.IsSuccessStatusCode)
-    {
-      var content =
-        await response.Content.ReadAsStringAsync(cancellationToken)
-                      .ConfigureAwait(false);
-      if (content != null)
-      {
-        return content;
-      }
-    }
-
-    throw new
-      DrameVoClientInvalidOperationException($"Something went wrong trying to get the version. Response code: {response.StatusCode} ({(int)response.StatusCode})");
-  }
-
-  /// <summary>
-  /// Regenerates the API token key for a specified token.
-  /// </summary>
-  /// <param name="apiTokenId">The ID of the API token to regenerate.</param>
-  /// <param name="cancellationToken">The cancellation token.</param>
-  /// <returns>The updated API token with new credentials.</returns>
-  public async Task<ApiToken> RegenerateApiTokenKeyAsync(int apiTokenId, CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var entity = $"{GetEntitySetName<ApiToken>()}({apiTokenId})/RegenerateKey";
-
-      // Call the RegenerateKey method on the API token
-      return await _client.CallActionAsync<ApiToken>(
-        entity,
-        null,
-        null,
-        cancellationToken
-      ).ConfigureAwait(false) ?? throw new DrameVoClientGeneralException("Failed to regenerate API token key");
-    }
-    catch (ODataUnauthorizedException ex)
-    {
-      throw new DrameVoClientWebRequestException("API returned Unauthorized when attempting to regenerate the API token key.", ex);
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<List<BloggerPost>> GetReleaseNotes(CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var q2 = _client.For<BloggerPost>(GetEntitySetName<BloggerPost>())
-                      .Filter(bp => bp.Title.StartsWith("ReportMagic 3."));
-
-      var posts = (await _client.GetAllAsync(q2, cancellationToken).ConfigureAwait(false)).Value;
-      return posts;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<BloggerPost> GetBloggerPostAsync(string postId, Expression<Func<BloggerPost, object>>? selection = null, CancellationToken cancellationToken = default)
-  {
-    ArgumentNullException.ThrowIfNull(postId);
-    try
-    {
-      var q = _client.For<BloggerPost>(GetEntitySetName<BloggerPost>()).Filter(bp => bp.PostId == postId);
-      if (selection != null)
-      {
-        q = q.Select(selection);
-      }
-
-      return (await _client.GetAsync(q, cancellationToken).ConfigureAwait(false)).Value.FirstOrDefault() ??
-             throw new DrameVoClientNotFoundException("BloggerPost " + postId + " not found");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task UpdateBloggerCache(CancellationToken cancellationToken)
-  {
-    try
-    {
-      var actionName = $"{GetEntitySetName<BloggerPost>()}/UpdateBloggerCache";
-      await _client
-            .CallActionAsync<object?>(actionName, null, cancellationToken: cancellationToken)
-            .ConfigureAwait(false);
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  /// <summary>
-  /// Abandons a certification session.
-  /// </summary>
-  /// <param name="sessionId">The ID of the certification session to abandon.</param>
-  /// <param name="cancellationToken">Cancellation token.</param>
-  /// <returns>A task representing the asynchronous operation.</returns>
-  public async Task AbandonCertificationSessionAsync(int sessionId, CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      // Construct the ActionName to call Abandon on the CertificationSession entity set
-      var actionName = $"{GetEntitySetName<CertificationSession>()}({sessionId})/Abandon";
-
-      // Call the Abandon action using the OData client
-      await _client
-            .CallActionAsync<object?>(actionName, null, cancellationToken: cancellationToken)
-            .ConfigureAwait(false);
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<CertificationImportResponse> ImportCertificationAsync(CertificationImportRequest request, CancellationToken cancellationToken = default)
-  {
-    ArgumentNullException.ThrowIfNull(request);
-
-    try
-    {
-      var response = await _httpClient
-                        .PostAsJsonAsync("../api/CertificationImport", request, _jsonSerializerOptions, cancellationToken)
-                        .ConfigureAwait(false);
-
-      if (!response.IsSuccessStatusCode)
-      {
-        var errorContent = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-        // Try to parse as a response object to get the errors array
-        try
-        {
-          var errorResponse = await response.Content.ReadFromJsonAsync<CertificationImportResponse>(_jsonSerializerOptions, cancellationToken).ConfigureAwait(false);
-          if (errorResponse?.Errors.Count > 0)
-          {
-            throw new DrameVoClientWebRequestException(string.Join("; ", errorResponse.Errors));
-          }
-        }
-        catch (DrameVoClientWebRequestException)
-        {
-          throw;
-        }
-        catch
-        {
-          // Fall through to generic error message
-        }
-
-        throw new DrameVoClientWebRequestException(
-          $"Failed to import certification: {response.StatusCode} - {errorContent}");
-      }
-
-      var result = await response.Content
-                                 .ReadFromJsonAsync<CertificationImportResponse>(_jsonSerializerOptions, cancellationToken)
-                                 .ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientWebRequestException("Failed to deserialize import response");
-    }
-    catch (HttpRequestException ex)
-    {
-      throw new DrameVoClientWebRequestException(ex.Message, ex);
-    }
-  }
-
-  public async Task<ConnectionTypesAvailableForLibrary> GetConnectionTypesAvailableForReportLibrary(CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var queryBuilder = _client.For<Connection>(GetEntitySetName<Connection>())
-                                .Key(1)
-                                .Function("GetAvailableConnectionsForReportLibrary", null);
-      var result = await _client.CallFunctionAsync<Connection, ConnectionTypesAvailableForLibrary>(queryBuilder, cancellationToken)
-                                .ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientGeneralException("Failed to get Connection types");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<ConnectionNamesAvailableForLibrary> GetConnectionNamesAvailableForReportLibrary(CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var queryBuilder = _client.For<Connection>(GetEntitySetName<Connection>())
-                                .Key(1)
-                                .Function("GetConnectionNamesForReportLibrary", null);
-      var result = await _client.CallFunctionAsync<Connection, ConnectionNamesAvailableForLibrary>(queryBuilder, cancellationToken)
-                                .ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientGeneralException("Failed to get Connection names");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<ConnectionStatusInfo> GetConnectionStatus(int connectionId, CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var queryBuilder = _client.For<Connection>(GetEntitySetName<Connection>())
-                                .Key(connectionId)
-                                .Function("GetStatus", null);
-
-      var result = await _client.CallFunctionAsync<Connection, ConnectionStatusInfo>(queryBuilder, cancellationToken)
-                                .ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientNotFoundException($"Connection {connectionId} not found");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<string> GetConnectionStatistics(int connectionId, CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var queryBuilder = _client.For<Connection>(GetEntitySetName<Connection>())
-                                .Key(connectionId)
-                                .Function("GetStatistics", null);
-
-      return await _client.CallFunctionAsync<Connection, string>(queryBuilder, cancellationToken).ConfigureAwait(false) ?? String.Empty;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-
-  public async Task<string> GetMerakiApiKey(int connectionId, CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var queryBuilder = _client.For<Connection>(GetEntitySetName<Connection>())
-                                .Key(connectionId)
-                                .Function("GetMerakiApiKey", null);
-
-      return await _client.CallFunctionAsync<Connection, string>(queryBuilder, cancellationToken).ConfigureAwait(false) ?? String.Empty;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<ConnectionStatusInfo> TestConnectionAsync(TestConnectionRequest request, CancellationToken cancellationToken = default)
-  {
-    ArgumentNullException.ThrowIfNull(request);
-
-    try
-    {
-      using var response = await _httpClient.PostAsJsonAsync("Connections/TestConnection", request, cancellationToken).ConfigureAwait(false);
-      response.EnsureSuccessStatusCode();
-
-      var result = await response.Content.ReadFromJsonAsync<ConnectionStatusInfo>(_jsonSerializerOptions, cancellationToken).ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientGeneralException("Failed to test connection - no response received");
-    }
-    catch (HttpRequestException ex)
-    {
-      throw new DrameVoClientWebRequestException("Failed to test connection: " + ex.Message, ex);
-    }
-    catch (JsonException ex)
-    {
-      throw new DrameVoClientGeneralException("Failed to parse connection test response: " + ex.Message, ex);
-    }
-  }
-
-  public async Task<ConnectionImportResult> ImportConnectionsAsync(ConnectionImportRequest request, CancellationToken cancellationToken = default)
-  {
-    ArgumentNullException.ThrowIfNull(request);
-
-    try
-    {
-      var actionName = $"{GetEntitySetName<Connection>()}/ImportConnections";
-      var json = JsonSerializer.Serialize(request, _jsonSerializerOptions);
-      var content = new StringContent(json, Encoding.UTF8, "application/json");
-      var response = await _httpClient.PostAsync(actionName, content, cancellationToken).ConfigureAwait(false);
-
-      var responseContent = await response.Content.ReadAsStringAsync(cancellationToken).ConfigureAwait(false);
-
-      // Import returns 200 even when Success=false, so no need to throw on !IsSuccessStatusCode unless it's a true HTTP error
-      if (!response.IsSuccessStatusCode)
-      {
-        throw new DrameVoClientGeneralException($"Import failed: {response.StatusCode} - {responseContent}");
-      }
-
-      var result = JsonSerializer.Deserialize<ConnectionImportResult>(responseContent, _jsonSerializerOptions)
-                   ?? new ConnectionImportResult { Success = false, ErrorMessage = "Failed to deserialize import result" };
-
-      return result;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  #region Sync Configs
-  public async Task<Stream> ExportSyncConfig(
-    int syncId,
-    int? versionId,
-    CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var url = $"SyncConfigs({syncId})/$value?versionId={versionId}";
-
-      using var response = await _httpClient
-                                 .GetAsync(url, cancellationToken)
-                                 .ConfigureAwait(false);
-
-      if (!response.IsSuccessStatusCode)
-      {
-        var errorContent = await response.Content
-                                                .ReadAsStringAsync(cancellationToken)
-                                                .ConfigureAwait(false);
-        var defaultMessage =
-          $"The request failed with status code {(int)response.StatusCode} ({response.StatusCode}).";
-
-        throw new DrameVoClientWebRequestException(
-                                                      ExtractUserFriendlyMessage(errorContent, defaultMessage),
-                                                      errorContent,
-                                                      response.StatusCode);
-      }
-
-      var buffer = new MemoryStream();
-      await response.Content
-                          .CopyToAsync(buffer, cancellationToken)
-                          .ConfigureAwait(false);
-      buffer.Position = 0;
-      return buffer;
-    }
-    catch (HttpRequestException ex)
-    {
-      throw new DrameVoClientWebRequestException(ex.Message, ex);
-    }
-  }
-
-  public async Task<SyncConfigImportResult?> UploadSyncConfigFileAsync(
-    Stream stream,
-    bool activate = true,
-    CancellationToken cancellationToken = default)
-  {
-    try
-    {
-      var url = "SyncConfigs/$value?activate=" + (activate ? "true" : "false");
-
-      using var content = new StreamContent(stream);
-      content.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
-
-      using var response = await _httpClient
-                                 .PostAsync(url, content, cancellationToken)
-                                 .ConfigureAwait(false);
-
-      var responseContent = await response.Content
-                                          .ReadAsStringAsync(cancellationToken)
-                                          .ConfigureAwait(false);
-
-      if (!response.IsSuccessStatusCode)
-      {
-        var defaultMessage =
-          $"The request failed with status code {(int)response.StatusCode} ({response.StatusCode}).";
-
-        throw new DrameVoClientWebRequestException(
-          ExtractUserFriendlyMessage(responseContent, defaultMessage),
-          responseContent,
-          response.StatusCode);
-      }
-
-      return string.IsNullOrWhiteSpace(responseContent)
-        ? null
-        : JsonSerializer.Deserialize<SyncConfigImportResult>(responseContent, _syncConfigJsonOptions);
-    }
-    catch (HttpRequestException ex)
-    {
-      throw new DrameVoClientWebRequestException(ex.Message, ex);
-    }
-  }
-  #endregion
-
-  public async Task<IEnumerable<DocMagicStatusInfo>> GetDocMagicStatuses(CancellationToken cancellationToken)
-  {
-    try
-    {
-      var queryBuilder = _client.For<DocMagicStatusInfo>("DocMagicStatusInfos")
-                                .Key(1)
-                                .Function("GetDocMagicStatuses", null);
-
-      var result = await _client.CallFunctionAsync<DocMagicStatusInfo, List<DocMagicStatusInfo>>(queryBuilder, cancellationToken)
-                                .ConfigureAwait(false);
-
-      return result ?? [];
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<DrameVoVersionInfo> GetPlusVersions(CancellationToken cancellationToken)
-  {
-    try
-    {
-      var queryBuilder = _client.For<DrameVoVersionInfo>("DrameVoVersionInfos")
-                                .Key(1)
-                                .Function("GetPlusVersions", null);
-
-      var result = await _client.CallFunctionAsync<DrameVoVersionInfo, DrameVoVersionInfo>(queryBuilder, cancellationToken)
-                                .ConfigureAwait(false);
-
-      return result ?? throw new DrameVoClientNotFoundException("Version info not found");
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
-
-  public async Task<JsonArray> GetElasticSearchV9Logs(
-    ElasticSearchLogType logType,
-    int entityId,
-    int skip = 0,
-    int take = 10000,
-    bool sortDescending = true,
-    IEnumerable<LogLevel>? logLevels = null,
-    long startDateTicks = 0,
-    long endDateTicks = 0,
-    CancellationToken cancellationToken = default)
-  {
-    try
-
-    {
-      var functionName = logType switch
-      {
-        ElasticSearchLogType.AlertMagicAms =>
-          "GetAlertMagicAmsLogs",
-        ElasticSearchLogType.AlertMagicDeploymentTarget =>
-          "GetAlertMagicDeploymentTargetLogs",
-        ElasticSearchLogType.AlertMagicIms =>
-          "GetAlertMagicImsLogs",
-        ElasticSearchLogType.AlertMagicIntegration =>
-          "GetAlertMagicIntegrationLogs",
-        ElasticSearchLogType.AlertMagicVersion =>
-          "GetAlertMagicVersionLogs",
-        ElasticSearchLogType.DataMagicSync =>
-          "GetDataMagicSyncLogs",
-        ElasticSearchLogType.DataMagicSyncExecution =>
-          "GetDataMagicSyncExecutionLogs",
-        ElasticSearchLogType.BatchJob =>
-          "GetBatchJobLogs",
-        ElasticSearchLogType.Connection =>
-          "GetConnectionLogs",
-        ElasticSearchLogType.Job =>
-          "GetJobLogs",
-        ElasticSearchLogType.Notification =>
-          "GetNotificationLogs",
-        ElasticSearchLogType.ReportJob =>
-          "GetReportJobLogs",
-        ElasticSearchLogType.Schedule =>
-          "GetScheduleLogs",
-        ElasticSearchLogType.Tenant =>
-          "GetTenantLogs",
-        ElasticSearchLogType.Worker =>
-          "GetWorkerLogs",
-        _ =>
-          throw new ArgumentOutOfRangeException(nameof(logType), logType, null)
-      };
-
-      var (includeTrace, includeDebug, includeInformation, includeWarning, includeError, includeCritical) =
-        ConvertLogLevelsToFlags(logLevels);
-
-      var queryBuilder = _client.For<ElasticSearchV9Result>("ElasticSearchV9Documents")
-                                .Key(entityId)
-                                .Function(functionName,
-                                          new
-                                          {
-                                            skip,
-                                            take,
-                                            sortDescending,
-                                            includeTrace,
-                                            includeDebug,
-                                            includeInformation,
-                                            includeWarning,
-                                            includeError,
-                                            includeCritical,
-                                            startDateTicks,
-                                            endDateTicks
-                                          });
-
-      var result = await _client
-                         .CallFunctionAsync<ElasticSearchV9Result, string>(queryBuilder, cancellationToken)
-                         .ConfigureAwait(false);
-      var jsonArray = ConvertLogEntriesStringToJsonArray(result);
-      return jsonArray;
-    }
-    catch (ODataClientException ex)
-    {
-      throw MapException(ex);
-    }
-  }
+	private readonly ILogger _logger;
+	private readonly ODataClient _client;
+	private readonly DrameVoClientOptions _drameVoClientOptions;
+	private readonly ConcurrentDictionary<string, List<NotificationActionAsync>> _subscriptionActions = new();
+	private readonly SemaphoreSlim _signalRInitSemaphore = new(1, 1);
+	private readonly Lock _subscribeLock = new();
+	private HubConnection? _signalRHubConnection;
+	public virtual string ApiAddress => _drameVoClientOptions.Url;
+	private readonly HttpClient _httpClient;
+	private bool _disposing;
+	private bool _disposed;
+	public const int MaxElasticSearchLogsTake = 10000;
+	private const int AuthenticationMaxAttempts = 3;
+	private string? _accessToken;
+
+	public DrameVoClient(DrameVoClientOptions drameVoClientOptions, ILogger? logger = null)
+	{
+		ArgumentNullException.ThrowIfNull(drameVoClientOptions);
+
+		_logger = logger ?? NullLogger.Instance;
+		_drameVoClientOptions = drameVoClientOptions;
+		_drameVoClientOptions.Url = _drameVoClientOptions.Url?.TrimEnd('/') ?? "https://api.service.example";
+
+		Configuration.Validate(_drameVoClientOptions);
+
+		_httpClient = new(new MessageHandler(_sharedHttpMessageHandler, _drameVoClientOptions, _logger), false)
+		{
+				BaseAddress = new($"{_drameVoClientOptions.Url}/odata/", UriKind.Absolute),
+				Timeout = TimeSpan.FromMinutes(5),
+				DefaultRequestHeaders = { Authorization = GetAuthenticationHeaderValue(_drameVoClientOptions) }
+		};
+
+		if(_drameVoClientOptions.CustomHeaders is not null)
+		{
+			foreach (var kvp in _drameVoClientOptions.CustomHeaders) _httpClient.DefaultRequestHeaders.Add(kvp.Key, kvp.Value);
+		}
+
+		_client = new(new()
+		{
+				BaseUrl = $"{_drameVoClientOptions.Url}/odata",
+				HttpClient = _httpClient,
+				Timeout = TimeSpan.FromMinutes(5),
+				RetryCount = _drameVoClientOptions.RetryCount,
+				RetryDelay = _drameVoClientOptions.RetryDelayMs,
+				ConfigureRequest = request =>
+				{
+					request.Headers.Authorization = GetAuthenticationHeaderValue(_drameVoClientOptions);
+				},
+				Logger = _logger
+		});
+	}
+
+	public static AuthenticationHeaderValue? GetAuthenticationHeaderValue(DrameVoClientOptions drameVoClientOptions) => drameVoClientOptions.AuthMechanism switch
+	{
+			AuthMechanism.V1Token => new("Bearer", $"v1 {drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
+			AuthMechanism.V2Token => new("Bearer", $"v2 token:{drameVoClientOptions.ApiTokenName}/{drameVoClientOptions.ApiTokenKey}"),
+			AuthMechanism.V2UserPass => new("Bearer", $"v2 userpass:{Convert.ToBase64String(Encoding.UTF8.GetBytes($"{drameVoClientOptions.Username}:{drameVoClientOptions.Password}"))}"),
+			AuthMechanism.Jwt => new("Bearer", drameVoClientOptions.AccessToken),
+			AuthMechanism.Anonymous => new ("Anonymous"),
+			_ => throw new ArgumentException($"Unsupported {nameof(drameVoClientOptions.AuthMechanism)} {drameVoClientOptions.AuthMechanism}", nameof(drameVoClientOptions))
+	};
+
+	public static string? AssemblyInformationalVersion
+	{
+		get
+		{
+			var assembly = typeof(DrameVoClient).Assembly;
+			var assemblyInformationalVersionAttribute = (AssemblyInformationalVersionAttribute?)Attribute.GetCustomAttribute(assembly, typeof(AssemblyInformationalVersionAttribute));
+			return assemblyInformationalVersionAttribute?.InformationalVersion;
+		}
+	}
+
+	public static string? AssemblyFileVersion
+	{
+		get
+		{
+			var assembly = typeof(DrameVoClient).Assembly;
+			var assemblyFileVersionAttribute = (AssemblyFileVersionAttribute?)Attribute.GetCustomAttribute(assembly, typeof(AssemblyFileVersionAttribute));
+			return assemblyFileVersionAttribute?.Version;
+		}
+	}
+
+	public virtual async Task CheckCredentialsAsync(CancellationToken cancellationToken)
+	{
+		await GetAllAsync<Data.Tenant>(cancellationToken: cancellationToken).ConfigureAwait(false);
+	}
+
+	public virtual async Task<T> CreateAsync<T>(T newEntity, CancellationToken cancellationToken) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			_logger.LogInformation("Creating {NewEntity}", newEntity);
+			var entitySetName = GetEntitySetName<T>();
+
+			return await _client.CreateAsync<T>(entitySetName, newEntity.FixMinValueDateTimeProperties(), cancellationToken: cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	public virtual Task<T> GetAsync<T>(int id, CancellationToken cancellationToken) where T : Data.IdentifiedItem => GetAsync<T>(id, null, null, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<T> GetAsync<T>(int id, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => GetAsync<T>(id, null, null, superAdminBehaviour, cancellationToken);
+
+	public virtual Task<T> GetAsync<T>(int id, Expression<Func<T, object>>? expand, CancellationToken cancellationToken) where T : Data.IdentifiedItem => GetAsync(id, expand, null, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<T> GetAsync<T>(int id, Expression<Func<T, object>>? expand, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => GetAsync(id, expand, null, superAdminBehaviour, cancellationToken);
+	public virtual Task<T> GetAsync<T>(int id, Expression<Func<T, object>> selection, DateTime startDateTime, DateTime endDateTime, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => GetAsync(id, null, selection, superAdminBehaviour, cancellationToken, startDateTime, endDateTime);
+
+	public virtual async Task<T> GetAsync<T>(int id, Expression<Func<T, object>>? expand, Expression<Func<T, object>>? selection, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken, DateTime? startDateTime = null, DateTime? endDateTime = null) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			var query = _client.For<T>(GetEntitySetName<T>());
+			query = query.Key(id);
+			if (startDateTime.HasValue)
+			{
+				query = query.WithHeader("Created-Start-Date-Time", startDateTime.Value.ToString("o"));
+			}
+
+			if (endDateTime.HasValue)
+			{
+				query = query.WithHeader("Created-End-Date-Time", endDateTime.Value.ToString("o"));
+			}
+
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				query = query.WithHeader("X-All-Tenants", bool.TrueString);
+			}
+
+			if (expand is not null)
+			{
+				query = query.Expand(expand);
+			}
+
+			if (selection is not null)
+			{
+				query = query.Select(selection);
+			}
+
+			var entity = await _client.GetByKeyAsync<T, int>(id, query, cancellationToken).ConfigureAwait(false);
+			if (entity is null)
+			{
+				throw new DrameVoClientNotFoundException($"{typeof(T).Name} with id {id} not found");
+			}
+
+			return entity;
+		}
+		catch (ODataNotFoundException)
+		{
+			throw new DrameVoClientNotFoundException($"{typeof(T).Name} with id {id} not found");
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	public virtual Task<int> CountAsync<T>(Expression<Predicate<T>> predicate, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+	{
+		return CountAsync(new Filter<T>(predicate), superAdminBehaviour, cancellationToken);
+	}
+
+	public virtual async Task<int> CountAsync<T>(Filter<T> filter, DateTime startDateTime, DateTime endDateTime, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			var query = _client.For<T>(GetEntitySetName<T>());
+			query = query.WithHeader("Created-Start-Date-Time", startDateTime.ToString("o"));
+			query = query.WithHeader("Created-End-Date-Time", endDateTime.ToString("o"));
+
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				query = query.WithHeader("X-All-Tenants", bool.TrueString);
+			}
+
+			if (filter?.Expression is not null)
+			{
+				query = query.Filter(filter.Expression);
+			}
+
+			return (int)await _client.GetCountAsync<T>(query, cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	public virtual async Task<int> CountAsync<T>(Filter<T>? filter = null, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			var query = _client.For<T>(GetEntitySetName<T>());
+
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				query = query.WithHeader("X-All-Tenants", bool.TrueString);
+			}
+
+			if (filter?.Expression is not null)
+			{
+				query = query.Filter(filter.Expression);
+			}
+
+			return (int)await _client.GetCountAsync<T>(query, cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	public virtual Task<QueryResults<T>> GetAllAsync<T>(Expression<Predicate<T>> predicate, CancellationToken cancellationToken) where T : Data.IdentifiedItem
+		=> GetAllAsync(new Filter<T>(predicate), null, null, null, 
+				null, null, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<QueryResults<T>> GetAllAsync<T>(Expression<Predicate<T>> predicate, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+			=> GetAllAsync(new Filter<T>(predicate), null, null, null, 
+					null, null, superAdminBehaviour, cancellationToken);
+	public virtual Task<QueryResults<T>> GetAllAsync<T>(Expression<Predicate<T>> predicate, OrderBys<T> orderBys, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+		=> GetAllAsync(new Filter<T>(predicate), null, null, orderBys, 
+				null, null, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<QueryResults<T>> GetAllAsync<T>(Expression<Predicate<T>> predicate, OrderBys<T> orderBys, SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+		=> GetAllAsync(new Filter<T>(predicate), null, null, orderBys, 
+				null, null, superAdminBehaviour, cancellationToken);
+
+	public virtual Task<QueryResults<T>> GetAllAsync<T>(Expression<Predicate<T>> predicate, 
+			long? skip = null, long? take = null, OrderBys<T>? orderBys = null, 
+			Expression<Func<T, object>>? expand = null, Expression<Func<T, object>>? selection = null, 
+			SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant, 
+			CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+		=> GetAllAsync(new Filter<T>(predicate), skip, take, orderBys, 
+				expand, selection, 
+				superAdminBehaviour, cancellationToken);
+
+	public virtual async Task<QueryResults<T>> GetAllAsync<T>(Filter<T>? filter = null,
+			long? skip = null, long? take = null, OrderBys<T>? orderBys = null,
+			Expression<Func<T, object>>? expand = null, Expression<Func<T, object>>? selection = null,
+			SuperAdminBehaviour superAdminBehaviour = SuperAdminBehaviour.RestrictToCurrentTenant,
+			CancellationToken cancellationToken = default) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			var query = _client.For<T>(GetEntitySetName<T>());
+
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				query = query.WithHeader("X-All-Tenants", bool.TrueString);
+			}
+
+			if (filter?.Expression is not null)
+			{
+				query = query.Filter(filter.Expression);
+			}
+
+			if (skip.HasValue)
+			{
+				query = query.Skip(skip.Value);
+			}
+
+			if (take.HasValue)
+			{
+				query = query.Take(take.Value);
+			}
+
+			orderBys ??= new();
+			query = query.OrderBy(orderBys.Select(order => order.Value == OrderByDirection.Descending ? $"{order.Key} desc" : order.Key).ToArray());
+
+			if (expand is not null)
+			{
+				query = query.Expand(expand);
+			}
+
+			if (selection is not null)
+			{
+				query = query.Select(selection);
+			}
+
+			var results = await _client.FindEntriesAsync<T>(query, cancellationToken: cancellationToken).ConfigureAwait(false);
+			var queryResults = new QueryResults<T> { TotalCount = results.TotalCount };
+			queryResults.AddRange(results);
+			return queryResults;
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	private async Task<T> UpdateInternalAsync<T>(int id, object patchValues, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem
+	{
+		if (patchValues.GetType() == typeof(T))
+		{
+			throw new DrameVoClientInvalidOperationException("Updates must be performed using an anonymous or patch object.");
+		}
+
+		ArgumentNullException.ThrowIfNull(patchValues);
+
+		// Diagnostic logging for Person updates (MS-22618)
+		if (typeof(T) == typeof(Person))
+		{
+			string propertyNames;
+			if (patchValues is IDictionary<string, object?> dict)
+				propertyNames = string.Join(", ", dict.Keys);
+			else
+				propertyNames = string.Join(", ", patchValues.GetType().GetProperties().Select(p => p.Name));
+			_logger.LogInformation("MS-22618: DrameVoClient.UpdateInternalAsync<Person> - Id={Id}, PatchProperties=[{Properties}]", id, propertyNames);
+			if (patchValues is IDictionary<string, object?> dict2 && dict2.TryGetValue("IsApproved", out var approvedVal))
+			{
+				_logger.LogWarning("MS-22618: DrameVoClient updating Person {Id} with IsApproved={IsApproved}", id, approvedVal);
+			}
+		}
+
+		var idProperty = patchValues.GetType().GetProperty(nameof(Data.IdentifiedItem.Id)) ?? patchValues.GetType().GetProperty("id");
+		if (idProperty is not null)
+		{
+			var patchId = (int)(idProperty.GetValue(patchValues) ?? 0);
+			if (patchId != id && patchId != 0)
+			{
+				throw new DrameVoClientInvalidOperationException("Changing the Id on an update is not supported. When present, the Id property on the new object must match the requested Id to change parameter.");
+			}
+		}
+
+		try
+		{
+			var entitySetName = GetEntitySetName<T>();
+
+			Dictionary<string, string>? headers = null;
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				headers = new() { { "X-All-Tenants", bool.TrueString } };
+			}
+
+			// Pass the patch object directly so the OData client performs a PATCH (partial update).
+			// Sending a full entity object would default null-valued nullable properties to 0/DateTime.MinValue
+			// in the server-side EF model binder, overwriting existing values that were not intended to change.
+			return await _client.UpdateAsync<T>(entitySetName, id, patchValues, headers, cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	public virtual Task<T> UpdateAsync<T>(int id, object patchValues, CancellationToken cancellationToken) where T : Data.IdentifiedItem => UpdateInternalAsync<T>(id, patchValues, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<T> UpdateAsync<T>(int id, object patchValues, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => UpdateInternalAsync<T>(id, patchValues, superAdminBehaviour, cancellationToken);
+	public virtual Task<T> UpdateAsync<T>(int id, IDictionary<string, object?> patchValues, CancellationToken cancellationToken) where T : Data.IdentifiedItem => UpdateInternalAsync<T>(id, patchValues, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task<T> UpdateAsync<T>(int id, IDictionary<string, object?> patchValues, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => UpdateInternalAsync<T>(id, patchValues, superAdminBehaviour, cancellationToken);
+
+	public virtual Task DeleteAsync<T>(int id, CancellationToken cancellationToken) where T : Data.IdentifiedItem => DeleteInternalAsync<T>(id, SuperAdminBehaviour.RestrictToCurrentTenant, cancellationToken);
+	public virtual Task DeleteAsync<T>(int id, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem => DeleteInternalAsync<T>(id, superAdminBehaviour, cancellationToken);
+
+	private async Task DeleteInternalAsync<T>(int id, SuperAdminBehaviour superAdminBehaviour, CancellationToken cancellationToken) where T : Data.IdentifiedItem
+	{
+		try
+		{
+			var entitySetName = GetEntitySetName<T>();
+
+			Dictionary<string, string>? headers = null;
+			if (superAdminBehaviour == SuperAdminBehaviour.IncludeAllTenants)
+			{
+				headers = new() { { "X-All-Tenants", bool.TrueString } };
+			}
+
+			await _client.DeleteAsync(entitySetName, id, headers, cancellationToken: cancellationToken).ConfigureAwait(false);
+		}
+		catch (ODataClientException ex)
+		{
+			throw MapException(ex);
+		}
+	}
+
+	private static string GetEntitySetName<T>()
+	{
+		var baseName = typeof(T).Name;
+		// Pluralise - DrameVo uses the entity type name with an 's' suffix for entity set names
+		string pluralised;
+		if (baseName.EndsWith('y'))
+		{
+			pluralised = $"{baseName[..^1]}ies";
+		}
+		else if (baseName.EndsWith('s'))
+		{
+			pluralised = baseName;
+		}
+		else
+		{
+			pluralised = $"{baseName}s";
+		}
+
+		// Handle special cases
+		return baseName switch
+		{
+				"Person" => "People",
+				"ReportBatchJobHistory" => "ReportBatchJobHistories",
+				"MacroHistory" => "MacroHistories",
+				"ReportMacroResultsHistory" => "ReportMacroResultsHistories",
+				_ => pluralised
+		};
+	}
+
+	private static DrameVoClientException MapException(ODataClientException ex)
+	{
+		var message = ExtractUserFriendlyMessage(ex);
+
+		return ex switch
+		{
+				ODataNotFoundException => new DrameVoClientWebRequestException(message, ex),
+				ODataUnauthorizedException => new DrameVoClientUnauthorizedException(message, ex),
+				ODataForbiddenException => new DrameVoClientForbiddenException(message, ex),
+				_ when ex.StatusCode == 400 => new DrameVoClientWebRequestException(message, ex),
+				_ => new DrameVoClientWebRequestException(message, ex)
+		};
+	}
+
+	private static string ExtractUserFriendlyMessage(ODataClientException ex)
+	{
+		return ExtractUserFriendlyMessage(ex.ResponseBody, ex.Message);
+	}
+
+	private static string ExtractUserFriendlyMessage(string? responseBody, string fallback)
+	{
+		if (string.IsNullOrWhiteSpace(responseBody)) return fallback;
+
+		try
+		{
+			using var document = JsonDocument.Parse(responseBody);
+			if (document.RootElement.TryGetProperty("error", out var errorElement) &&
+					errorElement.TryGetProperty("message", out var errorMessage) &&
+					errorMessage.GetString() is { } errorText &&
+					!string.IsNullOrWhiteSpace(errorText))
+			{
+				return errorText;
+			}
+
+			if (document.RootElement.TryGetProperty("detail", out var detailElement) &&
+					detailElement.GetString() is { } detailMessage &&
+					!string.IsNullOrWhiteSpace(detailMessage))
+			{
+				return detailMessage;
+			}
+		}
+		catch (JsonException) { /* Fall back to original exception message */ }
+
+		return fallback;
+	}
+
+	protected virtual void Dispose(bool disposing)
+	{
+		if(!_disposed)
+		{
+			if(disposing)
+			{
+				_signalRHubConnection?.DisposeAsync()
+						.AsTask()
+						.GetAwaiter()
+						.GetResult();
+
+				_signalRHubConnection = null;
+
+				_httpClient.Dispose();
+				_client.Dispose();
+			}
+
+			_disposed = true;
+		}
+	}
+
+	public void Dispose()
+	{
+		_disposing = true;
+		Dispose(disposing: true);
+		GC.SuppressFinalize(this);
+	}
+
+	/// <summary>
+	/// Sends a broadcast message to all tenants from an admin getting full access.
+	/// </summary>
+	/// <param name="message">The message to broadcast</param>
+	/// <param name="title">The title for the message</param>
+	/// <param name="level">The message level (e.g., "Warning", "Info", "Error")</param>
+	/// <param name="mustDismiss">Whether users must dismiss the message</param>
+	/// <param name="cancellationToken"></param>
+	public async Task SendAdminBroadcastAsync(string message, string title, string level = "Warning", bool mustDismiss = true, CancellationToken cancellationToken = default)
+	{
+		ArgumentNullException.ThrowIfNull(message);
+		ArgumentNullException.ThrowIfNull(title);
+
+		var requestBody = JsonSerializer.Serialize(new
+		{
+				Title = title,
+				Message = message,
+				Level = level,
+				MustDismiss = mustDismiss
+		});
+
+		try
+		{
+			using var content = new StringContent(requestBody, Encoding.UTF8, "application/json");
+			using var response = await _httpClient.PostAsync(_broadcastUri, content, cancellationToken).ConfigureAwait(false);
+			response.EnsureSuccessStatusCode();
+		}
+		catch (HttpRequestException ex)
+		{
+			throw new DrameVoClientWebRequestException(ex.Message, ex);
+		}
+	}
+
 }
