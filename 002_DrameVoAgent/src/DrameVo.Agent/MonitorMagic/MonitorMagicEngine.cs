@@ -72,7 +72,7 @@ namespace DrameVo.Agent.MonitorMagic
             {
                 throw new InvalidOperationException("Node types have not been loaded.");
             }
-            var childStopwatch = Stopwatch.StartNew();
+            var loopStopwatch = Stopwatch.StartNew();
             while (!cancellationToken.IsCancellationRequested)
             {
                 using (_ = efNodeContext.Logger.BeginScope("MonitorMagic Main Loop"))
@@ -88,13 +88,13 @@ namespace DrameVo.Agent.MonitorMagic
                     {
                         efNodeContext.Logger.LogError(ex, "MonitorMagic Main Loop: Unhandled Exception {Message}", ex.Message);
                     }
-                    var remainingElapsedMs = (int)(_discoveryLoopDelayMs - childStopwatch.ElapsedMilliseconds);
-                    if (remainingElapsedMs > 0)
+                    var loopTimeRemainingMs = (int)(_discoveryLoopDelayMs - loopStopwatch.ElapsedMilliseconds);
+                    if (loopTimeRemainingMs > 0)
                     {
-                        efNodeContext.Logger.LogDebug("MonitorMagic Main Loop: Waiting {LoopTimeRemainingMs}ms...", remainingElapsedMs);
-                        await Task.Delay(remainingElapsedMs, cancellationToken).ConfigureAwait(false);
+                        efNodeContext.Logger.LogDebug("MonitorMagic Main Loop: Waiting {LoopTimeRemainingMs}ms...", loopTimeRemainingMs);
+                        await Task.Delay(loopTimeRemainingMs, cancellationToken).ConfigureAwait(false);
                     }
-                    childStopwatch.Restart();
+                    loopStopwatch.Restart();
                 }
             }
         }
@@ -239,21 +239,21 @@ namespace DrameVo.Agent.MonitorMagic
                 throw new InvalidOperationException("RequestType not found in MonitorMagicRequest");
             }
 
-            object? o = requestTypeString switch
+            object? response = requestTypeString switch
             {
                 "NodeTypeList" => ExecuteNodeTypeListRequest(),
                 "Node" => await ExecuteNodeRequestAsync(requestDictionary, cancellationToken),
                 "ChildNodes" => await ExecuteChildNodesRequestAsync(requestDictionary, cancellationToken),
                 "NodeList" => ExecuteNodeListRequest(requestDictionary),
                 "NodePropertyList" => await ExecuteNodePropertiesRequestAsync(requestDictionary, cancellationToken),
-                "NodeTypeMetadata" => ExecuteNodTypeMetadataRequest(requestDictionary),
+                "NodeTypeMetadata" => ExecuteNodeTypeMetadataRequest(requestDictionary),
                 "NodeGraphData" => await ExecuteNodeGraphDataRequestAsync(requestDictionary, cancellationToken),
                 "IanaLookup" => ExecuteIanaLookupRequest(requestDictionary),
                 "SnmpWalk" => await ExecuteSnmpWalkRequestAsync(requestDictionary, cancellationToken),
                 "SnmpGet" => await ExecuteSnmpGetRequestAsync(requestDictionary, cancellationToken),
                 _ => throw new InvalidOperationException("Unknown RequestType: " + requestTypeString),
             };
-            SetJsonResponse(agentRequest, o);
+            SetJsonResponse(agentRequest, response);
         }
         private async Task<IReadOnlyDictionary<string, OidDefinitionAndValue>?> ExecuteSnmpWalkRequestAsync(Dictionary<string, string> requestDictionary, CancellationToken cancellationToken)
         {
@@ -333,10 +333,10 @@ namespace DrameVo.Agent.MonitorMagic
             }
             throw new InvalidOperationException("Invalid IanaNumber: " + ianaNumberString + ". Must be an integer.");
         }
-        private static void SetJsonResponse(AgentRequest agentRequest, object? o)
+        private static void SetJsonResponse(AgentRequest agentRequest, object? response)
         {
             agentRequest.AgentResponseType = AgentResponseType.Json;
-            agentRequest.ResponseScalar = JsonSerializer.Serialize(o, _jsonSerializerOptions);
+            agentRequest.ResponseScalar = JsonSerializer.Serialize(response, _jsonSerializerOptions);
         }
         private Dictionary<string, NodeTypeMetadata> ExecuteNodeTypeListRequest()
         {
@@ -380,7 +380,7 @@ namespace DrameVo.Agent.MonitorMagic
             }
             var node = await nodeWrapper.Context.GetNodeByIdAsync(nodeId, cancellationToken) ?? throw new NodeNotFoundException(nodeId);
             node.Properties = [.. (await nodeWrapper.Context.GetAllNodePropertyEntitiesAsync(nodeId, cancellationToken)).Values];
-            var metadata = ExecuteNodTypeMetadataRequest(requestDictionary);
+            var metadata = ExecuteNodeTypeMetadataRequest(requestDictionary);
             var isLeafNode = (await nodeWrapper.Context.GetChildNodesAsync(nodeId, cancellationToken).ConfigureAwait(false)).Count == 0;
             return new NodeAndMetadata { Node = node, Metadata = metadata, IsLeafNode = isLeafNode };
         }
@@ -402,8 +402,7 @@ namespace DrameVo.Agent.MonitorMagic
                 node.Properties = [.. (await nodeWrapper.Context.GetAllNodePropertyEntitiesAsync(node.Id, cancellationToken)).Values];
                 var metadata = _nodeTypeAssemblyAndMetadata.NodeTypes[node.Type].Metadata;
                 var isLeafNode = (await nodeWrapper.Context.GetChildNodesAsync(node.Id, cancellationToken).ConfigureAwait(false)).Count == 0;
-                var nodeAndMetadata = new NodeAndMetadata { Node = node, Metadata = metadata, IsLeafNode = isLeafNode };
-                childNodesAndMetadata.Add(nodeAndMetadata);
+                childNodesAndMetadata.Add(new NodeAndMetadata { Node = node, Metadata = metadata, IsLeafNode = isLeafNode });
             }
             return childNodesAndMetadata;
         }
@@ -421,7 +420,7 @@ namespace DrameVo.Agent.MonitorMagic
             var properties = await nodeWrapper.Context.GetAllNodePropertyEntitiesAsync(nodeId, cancellationToken).ConfigureAwait(false);
             return properties.Select(kvp => kvp.Value).ToList();
         }
-        private NodeTypeMetadata ExecuteNodTypeMetadataRequest(Dictionary<string, string> requestDictionary)
+        private NodeTypeMetadata ExecuteNodeTypeMetadataRequest(Dictionary<string, string> requestDictionary)
         {
             var nodeId = GetRequiredRequestParameter<Guid>(requestDictionary, nameof(NodeTypeMetadataRequest.NodeId));
             if (!_nodeWrappers.TryGetValue(nodeId, out var nodeWrapper))
@@ -490,7 +489,7 @@ namespace DrameVo.Agent.MonitorMagic
         private async Task<NodeGraphData> ExecuteNodeGraphDataRequestAsync(Dictionary<string, string> requestDictionary, CancellationToken cancellationToken)
         {
             var nodeId = GetRequiredRequestParameter<Guid>(requestDictionary, nameof(NodeRequest.NodeId));
-            var modifiedSeries = new List<NodeGraphDataSeries>();
+            var allSeries = new List<NodeGraphDataSeries>();
 
             if (!_nodeWrappers.TryGetValue(nodeId, out var nodeWrapper))
             {
@@ -579,7 +578,7 @@ namespace DrameVo.Agent.MonitorMagic
                 .ToListAsync(cancellationToken).ConfigureAwait(false);
             foreach (var metric in metricsNames)
             {
-                var series = new NodeGraphDataSeries
+                allSeries.Add(new NodeGraphDataSeries
                 {
                     MetricName = metric,
                     Values = dateTimes.Select((dateTime, index) =>
@@ -589,8 +588,7 @@ namespace DrameVo.Agent.MonitorMagic
                             .Average(nm => nm.LongValue ?? (nm.BoolValue is bool boolValue ? (boolValue ? 1 : 0) : null));
                         return new KeyValuePair<DateTimeOffset, double?>(dateTime, value);
                     }).ToDictionary(kvp => kvp.Key, kvp => kvp.Value)
-                };
-                modifiedSeries.Add(series);
+                });
             }
             return new NodeGraphData
             {
@@ -598,7 +596,7 @@ namespace DrameVo.Agent.MonitorMagic
                 TimeResolution = timeResolution,
                 StartDateTimeUtc = startDateTime,
                 EndDateTimeUtc = endDateTime,
-                Series = modifiedSeries,
+                Series = allSeries,
             };
         }
         private static int GetMonthCount(DateTimeOffset startDateTime, DateTimeOffset endDateTime)

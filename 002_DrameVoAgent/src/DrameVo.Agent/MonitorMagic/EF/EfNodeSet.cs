@@ -48,7 +48,7 @@ internal class EfNodeSet<T> : INodeSet
             // Now try an inherited property, if any, from up the tree of this node.
             var node = await nodeDbContext.Nodes.AsNoTracking().FirstOrDefaultAsync(n => n.Id == _nodeId, cancellationToken).ConfigureAwait(false)
                 ?? throw new InvalidOperationException("Node not found");
-            nodeProperty = await GetRequiredInheritedPropertyFromParentOfNodeWithId<TProperty>(node.ParentId, nodeDbContext, propertyName, true, cancellationToken).ConfigureAwait(false);
+            nodeProperty = await GetInheritedPropertyFromNodeOrItsAncestors<TProperty>(node.ParentId, nodeDbContext, propertyName, true, cancellationToken).ConfigureAwait(false);
         }
 
         if (nodeProperty == null)
@@ -60,7 +60,7 @@ internal class EfNodeSet<T> : INodeSet
             ?? throw new PropertyTypeException<TProperty>(propertyName, nodeProperty.Type);
     }
 
-    private async Task<NodePropertyEntity?> GetRequiredInheritedPropertyFromParentOfNodeWithId<TProperty>(Guid nodeId, NodeDbContext nodeDbContext, string propertyName, bool isDirectChild, CancellationToken cancellationToken)
+    private async Task<NodePropertyEntity?> GetInheritedPropertyFromNodeOrItsAncestors<TProperty>(Guid nodeId, NodeDbContext nodeDbContext, string propertyName, bool isDirectChild, CancellationToken cancellationToken)
     {
         var node = await nodeDbContext.Nodes.FirstOrDefaultAsync(n => n.Id == nodeId, cancellationToken).ConfigureAwait(false);
         if (node == null)
@@ -82,7 +82,7 @@ internal class EfNodeSet<T> : INodeSet
                 return null;
             }
 
-            return await GetRequiredInheritedPropertyFromParentOfNodeWithId<TProperty>(node.ParentId, nodeDbContext, propertyName, false, cancellationToken).ConfigureAwait(false);
+            return await GetInheritedPropertyFromNodeOrItsAncestors<TProperty>(node.ParentId, nodeDbContext, propertyName, false, cancellationToken).ConfigureAwait(false);
         }
 
         return nodeProperty;

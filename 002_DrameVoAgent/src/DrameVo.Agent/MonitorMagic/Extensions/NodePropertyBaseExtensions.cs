@@ -12,7 +12,7 @@ public static class NodePropertyBaseExtensions
 
     public static NodePropertyEntity ToNodeProperty(this NodePropertyBase nodePropertyBase, Guid nodeId, string name)
     {
-        var nodeProperty = new NodePropertyEntity
+        return new NodePropertyEntity
         {
             NodeId = nodeId,
             Inheritance = nodePropertyBase.Inheritance,
@@ -57,8 +57,6 @@ public static class NodePropertyBaseExtensions
             Unit = nodePropertyBase.Unit,
             InheritanceChildType = nodePropertyBase.InheritanceChildType
         };
-
-        return nodeProperty;
     }
 
     public static NodePropertyBase ToNodeProperty<T>(this NodePropertyEntity nodeProperty) => nodeProperty.Type switch

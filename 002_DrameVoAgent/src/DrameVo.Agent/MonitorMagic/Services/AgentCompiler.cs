@@ -120,9 +120,9 @@ internal partial class AgentCompiler : IAgentCompiler
 
         foreach (FileInfo nodeTypeFile in nodeTypeFiles)
         {
-            string nodeTypeFolderName = Path.GetFileNameWithoutExtension(nodeTypeFile.Name).Split("-")[0];
+            string nodeTypeName = Path.GetFileNameWithoutExtension(nodeTypeFile.Name).Split("-")[0];
 
-            if (!codeFiles.ContainsKey(nodeTypeFolderName))
+            if (!codeFiles.ContainsKey(nodeTypeName))
             {
                 string code = await File.ReadAllTextAsync(nodeTypeFile.FullName, cancellationToken).ConfigureAwait(false);
                 Match namespaceMatch = NamespaceRegex().Match(code);
@@ -130,7 +130,7 @@ internal partial class AgentCompiler : IAgentCompiler
                 {
                     throw new InvalidOperationException("Could not find namespace in " + nodeTypeFile.FullName);
                 }
-                string codeFileKey = namespaceMatch.Groups[1].Value.Trim().TrimEnd(';') + "." + nodeTypeFolderName;
+                string codeFileKey = namespaceMatch.Groups[1].Value.Trim().TrimEnd(';') + "." + nodeTypeName;
 
                 codeFiles[codeFileKey] =
                     "using DrameVo.Data;\n" +
@@ -147,8 +147,7 @@ internal partial class AgentCompiler : IAgentCompiler
         CSharpParseOptions options = CSharpParseOptions.Default.WithLanguageVersion(LanguageVersion.Latest);
         List<SyntaxTree> codeSyntaxTrees = codeFiles.Select(codeFile =>
         {
-            string code = codeFile.Value;
-            return CSharpSyntaxTree.ParseText(code, options).WithFilePath(codeFile.Key);
+            return CSharpSyntaxTree.ParseText(codeFile.Value, options).WithFilePath(codeFile.Key);
         }).ToList();
 
         CSharpCompilation compilation =

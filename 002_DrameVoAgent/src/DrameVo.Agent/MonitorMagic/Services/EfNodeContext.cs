@@ -133,10 +133,8 @@ internal class EfNodeContext : INodeContext
 	{
 		string jsonString = GetRequiredProperty<JsonDocument>(propertyName).RootElement.GetRawText()
 			?? throw new InvalidOperationException($"Could not fetch json document for property {propertyName}");
-		T result = JsonSerializer.Deserialize<T>(jsonString, jsonSerializerOptions)
+		return JsonSerializer.Deserialize<T>(jsonString, jsonSerializerOptions)
 			?? throw new InvalidOperationException($"Could not parse json document for property {propertyName}");
-
-		return result;
 	}
 
 	/// <inheritdoc />
@@ -242,8 +240,8 @@ internal class EfNodeContext : INodeContext
 		{
 			NodeId = nodeId,
 			Name = kvp.Key,
-			BoolValue = kvp.Value is bool ? (bool)kvp.Value : null,
-			LongValue = kvp.Value is long ? (long)kvp.Value : null,
+			BoolValue = kvp.Value as bool?,
+			LongValue = kvp.Value as long?,
 			StateValue = kvp.Value is string stateValue ? (stateValue.Length > 16 ? stateValue[..16] : stateValue) : string.Empty,
 			TimestampUtc = DateTime.UtcNow
 		});

@@ -3,13 +3,12 @@ using Lextm.SharpSnmpLib.Messaging;
 using DrameVo.Agent.MonitorMagic.Models;
 using System.Collections.Immutable;
 using System.Net;
-using ReturnType = System.Collections.Generic.IReadOnlyDictionary<string, DrameVo.Agent.MonitorMagic.Models.OidDefinitionAndValue>;
 
 namespace DrameVo.Agent.MonitorMagic.Services;
 
 internal partial class SnmpClient
 {
-    public async Task<ReturnType?> WalkAsync(IPAddress ipAddress, SnmpCredentials credentials, string oid,
+    public async Task<IReadOnlyDictionary<string, OidDefinitionAndValue>?> WalkAsync(IPAddress ipAddress, SnmpCredentials credentials, string oid,
         int portNumber, CancellationToken cancellationToken)
     {
         await InitializeAsync(cancellationToken).ConfigureAwait(false);

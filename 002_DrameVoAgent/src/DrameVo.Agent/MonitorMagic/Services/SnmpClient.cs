@@ -61,8 +61,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
             _mibsDirectoryInfo.Create();
         }
 
-        Task[] initTasks = [LoadIanaInfoAsync(cancellationToken), LoadMibsAsync(cancellationToken)];
-        await Task.WhenAll(initTasks).ConfigureAwait(false);
+        await Task.WhenAll(LoadIanaInfoAsync(cancellationToken), LoadMibsAsync(cancellationToken)).ConfigureAwait(false);
     }
 
     public async Task<OidDefinition?> GetOidDefinitionAsync(string oid, CancellationToken cancellationToken)
@@ -175,17 +174,17 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                     .ConfigureAwait(false);
             }
 
-            var code = 0L;
+            var enterpriseNumber = 0L;
             var step = 0;
-            var name = (string?)null;
-            var email = (string?)null;
-            var webUrl = (string?)null;
+            string? name = null;
+            string? contactName = null;
+            string? contactEmail = null;
             foreach (var line in ianaEnterpriseNumbers.Split('\n').Where(l => l is not null))
             {
                 switch (++step)
                 {
                     case 1:
-                        if (!long.TryParse(line.Trim(), out code))
+                        if (!long.TryParse(line.Trim(), out enterpriseNumber))
                         {
                             step--;
                         }
@@ -195,20 +194,20 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                         name = line.Trim();
                         continue;
                     case 3:
-                        email = line.Trim();
+                        contactName = line.Trim();
                         continue;
                     case 4:
-                        webUrl = line.Trim().Replace('&', '@');
+                        contactEmail = line.Trim().Replace('&', '@');
                         break;
                     default:
                         throw new InvalidOperationException($"Should not get to step {step}");
                 }
 
-                IanaEnterpriseNumberInfo[code] = new IanaEnterpriseNumberInfo()
+                IanaEnterpriseNumberInfo[enterpriseNumber] = new IanaEnterpriseNumberInfo()
                 {
                     Name = name!,
-                    ContactName = email!,
-                    ContactEmail = webUrl!
+                    ContactName = contactName!,
+                    ContactEmail = contactEmail!
                 };
 
                 step = 0;
@@ -346,12 +345,12 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         // get all oids
         foreach (var (_, entity) in _mibEntitiesByName)
         {
-            var oidString = "." + GetParentString(entity);
+            var oidString = "." + GetOidString(entity);
             MibEntitiesByOid[oidString] = entity;
         }
     }
 
-    private string GetParentString(IEntity mibEntity, int depth = 0)
+    private string GetOidString(IEntity mibEntity, int depth = 0)
     {
         if (depth > 100)
         {
@@ -362,7 +361,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         var value = mibEntity.Value;
 
         var parentOidString = _mibEntitiesByName.TryGetValue(parent, out var parentMibEntity)
-            ? GetParentString(parentMibEntity, ++depth)
+            ? GetOidString(parentMibEntity, ++depth)
             : GetParentOidString(parent);
         return parentOidString + $".{value}";
     }
@@ -409,7 +408,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         };
     }
 
-    private static ISnmpMessage GetBulkRequest(ObjectIdentifier value, SnmpCredentials credentials,
+    private static ISnmpMessage GetBulkRequest(ObjectIdentifier oid, SnmpCredentials credentials,
         ReportMessage report)
     {
         return report.Version switch
@@ -421,7 +420,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                 new OctetString(credentials.Community),
                 0,
                 10,
-                [new(value)]
+                [new(oid)]
             ),
             // version 3
             VersionCode.V3 when credentials is { V3AuthPassword: not null, V3PrivPassword: not null } =>
@@ -432,7 +431,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                     new OctetString("myname"),
                     0,
                     10,
-                    [new(value)],
+                    [new(oid)],
                     new DESPrivacyProvider(new OctetString(credentials.V3PrivPassword),
                         new SHA1AuthenticationProvider(new OctetString(credentials.V3AuthPassword))),
                     report),
@@ -443,12 +442,12 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                 new OctetString(credentials.Community),
                 0,
                 10,
-                [new(value)]),
+                [new(oid)]),
             _ => throw new NotSupportedException($"Unsupported SNMP version {report.Version}"),
         };
     }
 
-    private static ISnmpMessage GetRequest(ObjectIdentifier sysOid, SnmpCredentials credentials,
+    private static ISnmpMessage GetRequest(ObjectIdentifier oid, SnmpCredentials credentials,
         ReportMessage reportMessage)
     {
         return reportMessage.Version switch
@@ -458,7 +457,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                 Messenger.NextMessageId,
                 reportMessage.Version,
                 new OctetString(credentials.Community),
-                [new(sysOid)]),
+                [new(oid)]),
             // version 3
             VersionCode.V3 when credentials is { V3AuthPassword: not null, V3PrivPassword: not null } =>
                 new GetRequestMessage(
@@ -466,7 +465,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                     Messenger.NextMessageId,
                     Messenger.NextRequestId,
                     new OctetString("myname"),
-                    [new(sysOid)],
+                    [new(oid)],
                     new DESPrivacyProvider(new OctetString(credentials.V3PrivPassword),
                         new SHA1AuthenticationProvider(new OctetString(credentials.V3AuthPassword))),
                     reportMessage),
@@ -475,7 +474,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                 Messenger.NextMessageId,
                 VersionCode.V2,
                 new OctetString(credentials.Community),
-                [new(sysOid)]),
+                [new(oid)]),
             _ => throw new NotSupportedException($"Unsupported SNMP version {reportMessage!.Version}"),
         };
     }

@@ -3,7 +3,7 @@ using System.Diagnostics;
 namespace DrameVo.Agent.MonitorMagic.Models.Snmp;
 
 /// <summary>
-/// An entry in the IANA Private Enterprise Numbers XML file.
+/// An entry in the IANA Private Enterprise Numbers text file.
 /// </summary>
 [DebuggerDisplay("{Name}")]
 public class IanaEnterpriseNumberInfo
