@@ -21,23 +21,23 @@ public class MetricBatch
     public IList<Metric> ToMetrics()
     {
         var metricGroup = new List<Metric>();
-        foreach (var mBE in BatchEntries)
+        foreach (var batchEntry in BatchEntries)
         {
             metricGroup.Add(new Metric
             {
-                AdditionalMetricDimension1Value = mBE.AdditionalMetricDimension1Value,
-                AdditionalMetricDimension2Value = mBE.AdditionalMetricDimension2Value,
-                AdditionalMetricDimension3Value = mBE.AdditionalMetricDimension3Value,
-                Dimension1 = mBE.Dimension1,
-                Dimension2 = mBE.Dimension2,
-                Dimension3 = mBE.Dimension3,
-                IsAdditionalMetricType = mBE.IsAdditionalMetric,
-                Name = mBE.Name,
-                PeriodDurationSeconds = mBE.PeriodDurationSeconds,
-                PeriodStartUtc = mBE.PeriodStartUtc,
+                AdditionalMetricDimension1Value = batchEntry.AdditionalMetricDimension1Value,
+                AdditionalMetricDimension2Value = batchEntry.AdditionalMetricDimension2Value,
+                AdditionalMetricDimension3Value = batchEntry.AdditionalMetricDimension3Value,
+                Dimension1 = batchEntry.Dimension1,
+                Dimension2 = batchEntry.Dimension2,
+                Dimension3 = batchEntry.Dimension3,
+                IsAdditionalMetricType = batchEntry.IsAdditionalMetric,
+                Name = batchEntry.Name,
+                PeriodDurationSeconds = batchEntry.PeriodDurationSeconds,
+                PeriodStartUtc = batchEntry.PeriodStartUtc,
                 System = DrameVoSystem,
                 TenantId = TenantId,
-                Value = mBE.Value,
+                Value = batchEntry.Value,
             });
         }
         return metricGroup;

@@ -78,10 +78,9 @@ namespace DrameVo.Data.Extensions
 
             try
             {
-                var ret = (text.Replace("#", string.Empty, StringComparison.Ordinal).Length == 8) ?
+                return (text.Replace("#", string.Empty, StringComparison.Ordinal).Length == 8) ?
                     Color.FromArgb(int.Parse(text.Replace("#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture)) :
                     Color.FromArgb(int.Parse("FF" + text.Replace("#", string.Empty, StringComparison.Ordinal), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture));
-                return ret;
             }
             catch
             {

@@ -57,13 +57,13 @@ namespace DrameVo.Data.Extensions
         {
             try
             {
-                var endPropertyName = value.GetEnumObjectPropertyAttributeValue();
-                if (endPropertyName != null)
+                var propertyName = value.GetEnumObjectPropertyAttributeValue();
+                if (propertyName != null)
                 {
-                    var startPropertyName = value.GetEnumObjectPropertyAttributeLegacyValue();
-                    if (startPropertyName != null)
+                    var legacyPropertyName = value.GetEnumObjectPropertyAttributeLegacyValue();
+                    if (legacyPropertyName != null)
                     {
-                        return (endPropertyName, startPropertyName);
+                        return (propertyName, legacyPropertyName);
                     }
                 }
 
@@ -132,11 +132,11 @@ namespace DrameVo.Data.Extensions
             var fi = value?.GetType().GetField(value.ToString());
             var deprecatedAttribs = (Attributes.EnumDeprecatedAttribute[]?)fi?.GetCustomAttributes(typeof(Attributes.EnumDeprecatedAttribute), false);
 
-            var attributes = deprecatedAttribs?.FirstOrDefault();
+            var deprecatedAttribute = deprecatedAttribs?.FirstOrDefault();
 
-            if (attributes != null)
+            if (deprecatedAttribute != null)
             {
-                return attributes.Preferred;
+                return deprecatedAttribute.Preferred;
             }
 
             return value?.ToString() ?? string.Empty;
@@ -211,7 +211,6 @@ namespace DrameVo.Data.Extensions
         public static List<DrameVoHelpTopic> GetHelpTopics(this ReportMagicHelpCategory category)
         {
             return Enum.GetValues<DrameVoHelpTopic>()
-                .Cast<DrameVoHelpTopic>()
                 .Where(t => t != DrameVoHelpTopic.None)
                 .Where(t => !t.IsDeprecated())
                 .Where(t =>
@@ -250,7 +249,6 @@ namespace DrameVo.Data.Extensions
         public static ReadOnlyCollection<string> AllNamesExcept<T>(ReadOnlyCollection<T> except)
         {
             return ((T[])Enum.GetValues(typeof(T)))
-                .AsEnumerable<T>()
                 .Where(v => !except.Contains(v))
                 .Select(v => v?.ToString() ?? "")
                 .ToList().AsReadOnly();

@@ -589,9 +589,9 @@ public static class HtmlNodeExtensions
                             ? "dotted"
                             : "none";
 
-                float insidHrizontalBorderWidth = 0;
-                if (int.TryParse(insideHorizontalBorder.Size, out int insidHrizontalBorderWidthInt))
-                    insidHrizontalBorderWidth = insidHrizontalBorderWidthInt / 8f;
+                float insideHorizontalBorderWidth = 0;
+                if (int.TryParse(insideHorizontalBorder.Size, out int insideHorizontalBorderWidthInt))
+                    insideHorizontalBorderWidth = insideHorizontalBorderWidthInt / 8f;
 
                 Color? insideHorizontalBorderColor = insideHorizontalBorder.Color?.HasValue == true
                     ? insideHorizontalBorder.Color.Value.FromText()
@@ -600,7 +600,7 @@ public static class HtmlNodeExtensions
                 foreach (var tableCell in node.Descendants("td"))
                 {
                     tableCell.SetStyle($"border-top-style:{insideHorizontalBorderStyle};border-bottom-style:{insideHorizontalBorderStyle}");
-                    tableCell.SetStyle($"border-top-width:{insidHrizontalBorderWidth:N2}pt;border-bottom-width:{insidHrizontalBorderWidth:N2}pt");
+                    tableCell.SetStyle($"border-top-width:{insideHorizontalBorderWidth:N2}pt;border-bottom-width:{insideHorizontalBorderWidth:N2}pt");
                     if (insideHorizontalBorderColor.HasValue)
                     {
                         tableCell.SetStyle($"border-top-color:{insideHorizontalBorderColor.Value.ToHex()};border-bottom-color:{insideHorizontalBorderColor.Value.ToHex()}");
@@ -682,8 +682,7 @@ public static class HtmlNodeExtensions
                 Color? fontColorValue = fontColor.Val.Value.FromText();
                 if (fontColorValue.HasValue)
                 {
-                    var fontColorColor = fontColorValue.Value;
-                    node.SetStyle($"color:{fontColorColor.ToHex()}");
+                    node.SetStyle($"color:{fontColorValue.Value.ToHex()}");
                 }
             }
         }

@@ -120,10 +120,10 @@ namespace DrameVo.Data.Extensions
                     var row = new List<JToken>();
                     foreach (var header in headers)
                     {
-                        var value = (jToken as JObject)?.Property(header, StringComparison.InvariantCulture);
-                        if (value != null)
+                        var property = (jToken as JObject)?.Property(header, StringComparison.InvariantCulture);
+                        if (property != null)
                         {
-                            row.Add(value.Value);
+                            row.Add(property.Value);
                         }
                         else
                         {

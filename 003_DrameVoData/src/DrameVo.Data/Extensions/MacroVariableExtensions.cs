@@ -215,21 +215,21 @@ public static class MacroVariableExtensions
             {
                 if (variable.Type == "JArray")
                 {
-                    var toJArray = Newtonsoft.Json.Linq.JArray.Parse(variable.Value);
+                    var jArray = Newtonsoft.Json.Linq.JArray.Parse(variable.Value);
 
-                    if (toJArray != null)
+                    if (jArray != null)
                     {
-                        if (toJArray.IsJArrayTable())
+                        if (jArray.IsJArrayTable())
                         {
                             return VariableDisplayType.JArrayTable;
                         }
 
-                        if (toJArray.IsJObjectTable())
+                        if (jArray.IsJObjectTable())
                         {
                             return VariableDisplayType.JObjectTable;
                         }
 
-                        return toJArray.IsList() ? VariableDisplayType.JArrayList : VariableDisplayType.Regular;
+                        return jArray.IsList() ? VariableDisplayType.JArrayList : VariableDisplayType.Regular;
                     }
                 }
             }

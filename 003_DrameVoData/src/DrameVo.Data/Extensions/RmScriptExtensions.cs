@@ -412,8 +412,8 @@ public static class RmScriptExtensions
             case CharMode.ParameterValueUnescapedAfterNewline:
                 break;
             case CharMode.ParameterName:
-                var prevCharPar = stringBuilder[^1];
-                if (prevCharPar != ' ' && prevCharPar != '\t' && prevCharPar != ':' && prevCharPar != ',')
+                var previousChar = stringBuilder[^1];
+                if (previousChar != ' ' && previousChar != '\t' && previousChar != ':' && previousChar != ',')
                     stringBuilder.Append(ch);
                 break;
             default:

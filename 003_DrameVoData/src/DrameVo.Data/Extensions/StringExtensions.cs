@@ -1,6 +1,7 @@
 using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
+using DrameVo.Data.Helpers;
 
 // ReSharper disable StringLiteralTypo
 
@@ -27,8 +28,7 @@ public static partial class StringExtensions
     /// <returns>A string with spaces added between words.</returns>
     public static string DeCamelCase(this string value)
     {
-        var output = DeCamelCaseRegex().Replace(value, " ${a}");
-        return output;
+        return DeCamelCaseRegex().Replace(value, " ${a}");
     }
 
     /// <summary>
@@ -79,12 +79,12 @@ public static partial class StringExtensions
     /// <returns>The hashed value of the provided string</returns>
     public static string ComputeSha256Hash(this string inputText)
     {
-        var text = System.Security.Cryptography.SHA256.HashData(Encoding.UTF8.GetBytes(inputText));
+        var hashBytes = System.Security.Cryptography.SHA256.HashData(Encoding.UTF8.GetBytes(inputText));
         var resultBuilder = new StringBuilder();
 
-        for (var i = 0; i < text.Length; i++)
+        for (var i = 0; i < hashBytes.Length; i++)
         {
-            resultBuilder.Append(text[i].ToString("x2", CultureInfo.InvariantCulture));
+            resultBuilder.Append(hashBytes[i].ToString("x2", CultureInfo.InvariantCulture));
         }
 
         return resultBuilder.ToString();
@@ -188,8 +188,8 @@ public static partial class StringExtensions
 
     public static string TruncateToExcelCellLimit(this string source)
     {
-        return source.Length >= 32767
-            ? source.FirstNCharacters(32767)
+        return source.Length >= OfficeUnitsHelper.MaxExcelCharactersInCell
+            ? source.FirstNCharacters(OfficeUnitsHelper.MaxExcelCharactersInCell)
             : source;
     }
 

@@ -1,4 +1,5 @@
 using System.Globalization;
+using DrameVo.Data.Helpers;
 
 namespace DrameVo.Data.Extensions;
 
@@ -57,12 +58,12 @@ public static class TableWorksheetOptionsExtensions
         finally
         {
             // Invalid values for the columns and row will be set to the default of 1.
-            if (column < 1 || column > 16384)
+            if (column < 1 || column > OfficeUnitsHelper.MaxExcelColumns)
             {
                 column = 1;
             }
 
-            if (row < 1 || row > 1048576)
+            if (row < 1 || row > OfficeUnitsHelper.MaxExcelRows)
             {
                 row = 1;
             }

@@ -26,15 +26,15 @@ public static partial class XmlNodeExtensions
 
         if ( chartId == null )
         {
-            var onlyChartReference = slidePart.Slide.Descendants<ChartReference>().LastOrDefault();
-            if ( onlyChartReference?.Id?.HasValue != true )
+            var lastChartReference = slidePart.Slide.Descendants<ChartReference>().LastOrDefault();
+            if ( lastChartReference?.Id?.HasValue != true )
             {
                 return null;
             }
 
             try
             {
-                return slidePart.GetPartById( onlyChartReference.Id.Value! ) as ChartPart;
+                return slidePart.GetPartById( lastChartReference.Id.Value! ) as ChartPart;
             }
             catch
             {
@@ -56,15 +56,15 @@ public static partial class XmlNodeExtensions
                 continue;
             }
 
-            var graphicFrameId = chartReference?.Id;
-            if ( graphicFrameId == null )
+            var chartRelationshipId = chartReference?.Id;
+            if ( chartRelationshipId == null )
             {
                 throw new InvalidOperationException( $"Unable to determine the internal ID used by the Powerpoint chart." );
             }
 
             try
             {
-                return graphicFrameId.HasValue ? slidePart.GetPartById( graphicFrameId.Value! ) as ChartPart : null;
+                return chartRelationshipId.HasValue ? slidePart.GetPartById( chartRelationshipId.Value! ) as ChartPart : null;
             }
             catch
             {
@@ -578,14 +578,14 @@ public static partial class XmlNodeExtensions
             var originalTextValue = node.InnerText;
             var newTextValue = originalTextValue.Replace( find, replaceWith );
 
-            ReplaceHtmlTextNode( textNode, newTextValue );
+            ReplaceWordTextNode( textNode, newTextValue );
         }
         else
         {
             if ( node.HasChildren )
             {
-                var nodeEnumerator = node.ChildElements.ToList();
-                foreach ( var childNode in nodeEnumerator )
+                var childNodes = node.ChildElements.ToList();
+                foreach ( var childNode in childNodes )
                 {
                     RecurseSearchReplace( childNode, find, replaceWith );
                 }
@@ -667,7 +667,7 @@ public static partial class XmlNodeExtensions
         return color.ToHex().Replace( "#", "" );
     }
     
-    private static void ReplaceHtmlTextNode( this OpenXmlElement element, string newInnerText )
+    private static void ReplaceWordTextNode( this OpenXmlElement element, string newInnerText )
     {
         if ( element.Parent == null )
         {

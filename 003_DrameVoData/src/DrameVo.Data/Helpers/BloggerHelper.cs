@@ -58,37 +58,37 @@ public static partial class BloggerHelper
         return LegacyHelpUrlRegex().Replace(content, match =>
         {
             var extractedPath = match.Groups[1].Value; // e.g., "help/pathname"
-            var originalMatchText = match.Value;
+            var matchText = match.Value;
 
             var newPath = GetFromLegacyPath(extractedPath);
             if (newPath != null)
             {
                 // replace the extracted path with the resolved path while preserving quotes
-                originalMatchText = originalMatchText.Replace(extractedPath, newPath, StringComparison.OrdinalIgnoreCase);
+                matchText = matchText.Replace(extractedPath, newPath, StringComparison.OrdinalIgnoreCase);
             }
 
             // Ensure absolute URLs
-            if (originalMatchText.StartsWith("href=", StringComparison.OrdinalIgnoreCase))
+            if (matchText.StartsWith("href=", StringComparison.OrdinalIgnoreCase))
             {
-                var valueStart = originalMatchText.IndexOf('"');
-                if (valueStart == -1) valueStart = originalMatchText.IndexOf('\'');
-                var keyStart = valueStart + 1;
+                var valueStart = matchText.IndexOf('"');
+                if (valueStart == -1) valueStart = matchText.IndexOf('\'');
+                var pathStart = valueStart + 1;
 
-                var valueEnd = originalMatchText.IndexOfAny(['"', '\''], keyStart);
+                var valueEnd = matchText.IndexOfAny(['"', '\''], pathStart);
 
-                var pathSpan = originalMatchText.AsSpan(keyStart, valueEnd - keyStart).TrimStart('/');
+                var pathSpan = matchText.AsSpan(pathStart, valueEnd - pathStart).TrimStart('/');
                 var replacementPath = $"/{pathSpan}";
 
-                originalMatchText = string.Concat(
-                    originalMatchText.AsSpan(0, keyStart),
+                matchText = string.Concat(
+                    matchText.AsSpan(0, pathStart),
                     replacementPath.AsSpan(),
-                    originalMatchText.AsSpan(valueEnd)
+                    matchText.AsSpan(valueEnd)
                 );
             }
             else
             {
                 // Strip any trailing quotes if multi-match picked them up
-                var pathString = originalMatchText;
+                var pathString = matchText;
                 if (pathString.EndsWith('"') || pathString.EndsWith('\''))
                 {
                     pathString = pathString[..^1];
@@ -96,11 +96,11 @@ public static partial class BloggerHelper
 
                 pathString = "/" + pathString.TrimStart('/');
 
-                var quoteChar = originalMatchText.EndsWith('"') ? '"' : '\'';
-                originalMatchText = pathString + quoteChar;
+                var quoteChar = matchText.EndsWith('"') ? '"' : '\'';
+                matchText = pathString + quoteChar;
             }
 
-            return originalMatchText
+            return matchText
                 .Replace(TargetBlank, string.Empty, StringComparison.OrdinalIgnoreCase)
                 .Replace(HelpMacros, ReportMagicMacros, StringComparison.OrdinalIgnoreCase);
 
@@ -205,8 +205,8 @@ public static partial class BloggerHelper
                 if (!level2Value.HasValue || !level2Names.TryGetValue(level2Value.Value, out var level2CategoryName))
                     continue;
 
-                var level2Name = level2Type.GetField(level2CategoryName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
-                if (level2Name == null || GetLevel1FromField(level2Name) is not { } level1Value ||
+                var level2Field = level2Type.GetField(level2CategoryName, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+                if (level2Field == null || GetLevel1FromField(level2Field) is not { } level1Value ||
                     !level1Names.TryGetValue(level1Value, out var level1CategoryName))
                     continue;
 

@@ -30,7 +30,6 @@ public class JTokenComparer : IEqualityComparer<JToken>
         {
             return 0;
         }
-        var hash = 0;
-        return hash ^ obj.ToString().GetHashCode(); // Combine hashes using XOR
+        return obj.ToString().GetHashCode();
     }
 }

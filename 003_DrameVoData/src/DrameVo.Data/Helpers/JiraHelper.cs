@@ -44,7 +44,7 @@ public static partial class JiraHelper
 
         var text = input;
 
-        foreach (var formatType in Enum.GetValues<FormatType>().Cast<FormatType>())
+        foreach (var formatType in Enum.GetValues<FormatType>())
         {
             text = CreateHtml(formatType, text);
         }
@@ -575,37 +575,37 @@ public static partial class JiraHelper
 
     private static ReadOnlyCollection<Run> CreateXml(string html)
     {
-        var run = new List<Run>();
+        var runs = new List<Run>();
 
         if (string.IsNullOrEmpty(html))
         {
-            return run.AsReadOnly();
+            return runs.AsReadOnly();
         }
 
         if (!_htmlTagNames.Any(tag => html.Contains(tag.Value.Item1, StringComparison.OrdinalIgnoreCase)))
         {
-            run.Add(new Run(new Text(html)));
-            return run.AsReadOnly();
+            runs.Add(new Run(new Text(html)));
+            return runs.AsReadOnly();
         }
 
         var htmlDocument = new HtmlDocument();
         htmlDocument.LoadHtml(html);
 
-        foreach (var text in htmlDocument.DocumentNode.Descendants())
+        foreach (var node in htmlDocument.DocumentNode.Descendants())
         {
             var textRun = new Run();
             var runProperties = new RunProperties();
             textRun.AppendChild(runProperties);
-            textRun.AppendChild(new Text(text.InnerText) { Space = SpaceProcessingModeValues.Preserve });
-            var parentName = text.ParentNode.Name;
+            textRun.AppendChild(new Text(node.InnerText) { Space = SpaceProcessingModeValues.Preserve });
+            var parentName = node.ParentNode.Name;
 
-            switch (text.Name)
+            switch (node.Name)
             {
                 case "strong":
                     runProperties.AppendChild(new Bold());
                     if (parentName == "#document")
                     {
-                        run.Add(textRun);
+                        runs.Add(textRun);
                     }
 
                     break;
@@ -613,7 +613,7 @@ public static partial class JiraHelper
                 case "#text":
                     if (parentName == "#document")
                     {
-                        run.Add(textRun);
+                        runs.Add(textRun);
                     }
 
                     break;
@@ -621,14 +621,14 @@ public static partial class JiraHelper
                 default:
                     if (parentName == "#document")
                     {
-                        run.Add(textRun);
+                        runs.Add(textRun);
                     }
 
                     break;
             }
         }
 
-        return run.AsReadOnly();
+        return runs.AsReadOnly();
     }
 
     private enum FormatType

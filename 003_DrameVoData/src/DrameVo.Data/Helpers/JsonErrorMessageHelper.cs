@@ -24,10 +24,10 @@ public static partial class JsonErrorMessageHelper
         if (delegateMatch.Success)
         {
             var property = delegateMatch.Groups[2].Success ? delegateMatch.Groups[2].Value : null;
-            var delegateType = delegateMatch.Groups["owner"].Success ? delegateMatch.Groups["owner"].Value : null;
-            if (!string.IsNullOrEmpty(property) && !string.IsNullOrEmpty(delegateType))
+            var ownerTypeName = delegateMatch.Groups["owner"].Success ? delegateMatch.Groups["owner"].Value : null;
+            if (!string.IsNullOrEmpty(property) && !string.IsNullOrEmpty(ownerTypeName))
             {
-                return GetInvalidPropertyMessage(property, delegateType);
+                return GetInvalidPropertyMessage(property, ownerTypeName);
             }
             if (!string.IsNullOrEmpty(property))
             {
@@ -73,17 +73,17 @@ public static partial class JsonErrorMessageHelper
         }
         // Detect conversion errors (e.g., assigning text to an integer)
         var couldNotConvertMatch = CouldNotConvertRegex().Match(message);
-        var property2 = ExtractProperty(message);
+        var extractedProperty = ExtractProperty(message);
         if (couldNotConvertMatch.Success)
         {
-            var typeName2 = couldNotConvertMatch.Groups[1].Value;
-            var nullableTypeMatch2 = NullableTypeRegex().Match(typeName2);
-            if (nullableTypeMatch2.Success)
+            var couldNotConvertTypeName = couldNotConvertMatch.Groups[1].Value;
+            var couldNotConvertNullableMatch = NullableTypeRegex().Match(couldNotConvertTypeName);
+            if (couldNotConvertNullableMatch.Success)
             {
-                var baseTypeName = nullableTypeMatch2.Groups[1].Value;
-                return $"The value for '{property2}' must be {GetFriendlyTypeName(baseTypeName, isNullable: true)}";
+                var baseTypeName = couldNotConvertNullableMatch.Groups[1].Value;
+                return $"The value for '{extractedProperty}' must be {GetFriendlyTypeName(baseTypeName, isNullable: true)}";
             }
-            var enumMessage = GetEnumTypeMessage(typeName2, property2 ?? string.Empty);
+            var enumMessage = GetEnumTypeMessage(couldNotConvertTypeName, extractedProperty ?? string.Empty);
             if (enumMessage != null)
             {
                 return enumMessage;
@@ -101,13 +101,13 @@ public static partial class JsonErrorMessageHelper
         }
         // Fallback: extract property and expected type if present
         var expectedType = ExtractExpectedType(message);
-        if (!string.IsNullOrEmpty(property2) && !string.IsNullOrEmpty(expectedType))
+        if (!string.IsNullOrEmpty(extractedProperty) && !string.IsNullOrEmpty(expectedType))
         {
             if (expectedType.StartsWith("System.Collections.Generic.IReadOnlyList", StringComparison.Ordinal) ||
                 expectedType.StartsWith("System.Collections.Generic.List", StringComparison.Ordinal) ||
                 expectedType.StartsWith("System.Collections.Generic.IEnumerable", StringComparison.Ordinal))
             {
-                return $"The value for '{property2}' must be a JSON array (e.g. [{{ ... }}, {{ ... }}]).";
+                return $"The value for '{extractedProperty}' must be a JSON array (e.g. [{{ ... }}, {{ ... }}]).";
             }
             if (expectedType.StartsWith("Nullable`1", StringComparison.Ordinal))
             {
@@ -115,14 +115,14 @@ public static partial class JsonErrorMessageHelper
                 if (nullableTypeMatch.Success)
                 {
                     var baseTypeName = nullableTypeMatch.Groups[1].Value;
-                    return $"The value for '{property2}' must be {GetFriendlyTypeName(baseTypeName, isNullable: true)}";
+                    return $"The value for '{extractedProperty}' must be {GetFriendlyTypeName(baseTypeName, isNullable: true)}";
                 }
             }
-            return $"The value for '{property2}' must be {GetFriendlyTypeName(expectedType)}.";
+            return $"The value for '{extractedProperty}' must be {GetFriendlyTypeName(expectedType)}.";
         }
-        if (!string.IsNullOrEmpty(property2))
+        if (!string.IsNullOrEmpty(extractedProperty))
         {
-            return $"There is a problem with the value for '{property2}'.";
+            return $"There is a problem with the value for '{extractedProperty}'.";
         }
         return "Configuration is not valid JSON. " + message;
     }

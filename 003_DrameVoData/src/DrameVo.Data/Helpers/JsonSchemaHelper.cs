@@ -35,9 +35,7 @@ public static class JsonSchemaHelper
     {
         // Create a schema object that describes the type
         var schemaObj = GenerateSchemaObject(type, new HashSet<Type>());
-        var json = JsonSerializer.Serialize(schemaObj, _jsonSerializerOptions);
-        
-        return json;
+        return JsonSerializer.Serialize(schemaObj, _jsonSerializerOptions);
     }
 
     /// <summary>

@@ -126,8 +126,8 @@ public static class OfficeUnitsHelper
 
         var columnName = new StringBuilder();
 
-        var modulo = (int)Math.Floor((dividend - 1) / 26D);
-        columnName.Append((char)(64 + modulo));
+        var quotient = (int)Math.Floor((dividend - 1) / 26D);
+        columnName.Append((char)(64 + quotient));
         columnName.Append((char)(65 + (dividend - 1) % 26));
         return columnName.ToString();
     }

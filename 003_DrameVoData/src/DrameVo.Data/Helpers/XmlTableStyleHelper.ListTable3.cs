@@ -22,48 +22,48 @@ public static partial class XmlTableStyleHelper
     {
         string styleId;
         string styleName;
-        StringValue spanishValue;
+        StringValue accentColor;
         if (themeColor == ThemeColorValues.Text1)
         {
             styleId = "ListTable3";
             styleName = "List Table 3";
-            spanishValue = "000000";
+            accentColor = "000000";
         }
         else if (themeColor == ThemeColorValues.Accent1)
         {
             styleId = "ListTable3-Accent1";
             styleName = "List Table 3 Accent 1";
-            spanishValue = "4472C4";
+            accentColor = "4472C4";
         }
         else if (themeColor == ThemeColorValues.Accent2)
         {
             styleId = "ListTable3-Accent2";
             styleName = "List Table 3 Accent 2";
-            spanishValue = "ED7D31";
+            accentColor = "ED7D31";
         }
         else if (themeColor == ThemeColorValues.Accent3)
         {
             styleId = "ListTable3-Accent3";
             styleName = "List Table 3 Accent 3";
-            spanishValue = "A5A5A5";
+            accentColor = "A5A5A5";
         }
         else if (themeColor == ThemeColorValues.Accent4)
         {
             styleId = "ListTable3-Accent4";
             styleName = "List Table 3 Accent 4";
-            spanishValue = "FFC000";
+            accentColor = "FFC000";
         }
         else if (themeColor == ThemeColorValues.Accent5)
         {
             styleId = "ListTable3-Accent5";
             styleName = "List Table 3 Accent 5";
-            spanishValue = "5B9BD5";
+            accentColor = "5B9BD5";
         }
         else if (themeColor == ThemeColorValues.Accent6)
         {
             styleId = "ListTable3-Accent6";
             styleName = "List Table 3 Accent 6";
-            spanishValue = "70AD47";
+            accentColor = "70AD47";
         }
         else
         {
@@ -96,7 +96,7 @@ public static partial class XmlTableStyleHelper
         TopBorder topBorder1 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -104,7 +104,7 @@ public static partial class XmlTableStyleHelper
         LeftBorder leftBorder1 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -112,7 +112,7 @@ public static partial class XmlTableStyleHelper
         BottomBorder bottomBorder1 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -120,7 +120,7 @@ public static partial class XmlTableStyleHelper
         RightBorder rightBorder1 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -155,7 +155,7 @@ public static partial class XmlTableStyleHelper
         {
             Val = ShadingPatternValues.Clear,
             Color = "auto",
-            Fill = spanishValue,
+            Fill = accentColor,
             ThemeFill = themeColor
         };
 
@@ -184,7 +184,7 @@ public static partial class XmlTableStyleHelper
         TopBorder topBorder2 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Double),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -291,7 +291,7 @@ public static partial class XmlTableStyleHelper
         LeftBorder leftBorder3 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -299,7 +299,7 @@ public static partial class XmlTableStyleHelper
         RightBorder rightBorder3 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -328,7 +328,7 @@ public static partial class XmlTableStyleHelper
         TopBorder topBorder3 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -336,7 +336,7 @@ public static partial class XmlTableStyleHelper
         BottomBorder bottomBorder2 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Single),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -428,7 +428,7 @@ public static partial class XmlTableStyleHelper
         TopBorder topBorder5 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Double),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U
@@ -461,7 +461,7 @@ public static partial class XmlTableStyleHelper
         TopBorder topBorder6 = new()
         {
             Val = new EnumValue<BorderValues>(BorderValues.Double),
-            Color = spanishValue,
+            Color = accentColor,
             ThemeColor = themeColor,
             Size = 4U,
             Space = 0U

@@ -7,59 +7,59 @@ namespace DrameVo.Data.Helpers
     {
         private static Style GetTableStyleListTable7(ThemeColorValues themeColor)
         {
-            string tableStyleListTable7Colorful = "ListTable7Colorful";
+            string styleId = "ListTable7Colorful";
             string tableStyleListTable7Colorful2 = "List Table 7 Colorful";
-            StringValue val = "000000";
+            StringValue textColor = "000000";
             StringValue color = "000000";
-            StringValue stringValue = "CCCCCC";
+            StringValue bandFillColor = "CCCCCC";
             StringValue themeFillTint = "33";
             if (themeColor == ThemeColorValues.Accent1)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent1";
+                styleId = "ListTable7Colorful-Accent1";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 1";
-                val = "2F5496";
+                textColor = "2F5496";
                 color = "4472C4";
-                stringValue = "D9E2F3";
+                bandFillColor = "D9E2F3";
             }
             else if (themeColor == ThemeColorValues.Accent2)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent2";
+                styleId = "ListTable7Colorful-Accent2";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 2";
-                val = "C45911";
+                textColor = "C45911";
                 color = "ED7D31";
-                stringValue = "FBE4D5";
+                bandFillColor = "FBE4D5";
             }
             else if (themeColor == ThemeColorValues.Accent3)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent3";
+                styleId = "ListTable7Colorful-Accent3";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 3";
-                val = "7B7B7B";
+                textColor = "7B7B7B";
                 color = "A5A5A5";
-                stringValue = "EDEDED";
+                bandFillColor = "EDEDED";
             }
             else if (themeColor == ThemeColorValues.Accent4)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent4";
+                styleId = "ListTable7Colorful-Accent4";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 4";
-                val = "BF8F00";
+                textColor = "BF8F00";
                 color = "FFC000";
-                stringValue = "FFF2CC";
+                bandFillColor = "FFF2CC";
             }
             else if (themeColor == ThemeColorValues.Accent5)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent5";
+                styleId = "ListTable7Colorful-Accent5";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 5";
-                val = "2E74B5";
+                textColor = "2E74B5";
                 color = "5B9BD5";
-                stringValue = "DEEAF6";
+                bandFillColor = "DEEAF6";
             }
             else if (themeColor == ThemeColorValues.Accent6)
             {
-                tableStyleListTable7Colorful = "ListTable7Colorful-Accent6";
+                styleId = "ListTable7Colorful-Accent6";
                 tableStyleListTable7Colorful2 = "List Table 7 Colorful Accent 6";
-                val = "538135";
+                textColor = "538135";
                 color = "70AD47";
-                stringValue = "E2EFD9";
+                bandFillColor = "E2EFD9";
             }
             else if (themeColor != ThemeColorValues.Text1)
             {
@@ -69,7 +69,7 @@ namespace DrameVo.Data.Helpers
             Style style = new Style
             {
                 Type = StyleValues.Table,
-                StyleId = tableStyleListTable7Colorful
+                StyleId = styleId
             };
             StyleName styleName = new StyleName
             {
@@ -98,7 +98,7 @@ namespace DrameVo.Data.Helpers
             StyleRunProperties styleRunProperties = new StyleRunProperties();
             Color color2 = new Color
             {
-                Val = val,
+                Val = textColor,
                 ThemeColor = themeColor
             };
             if (themeColor != ThemeColorValues.Text1)
@@ -131,14 +131,14 @@ namespace DrameVo.Data.Helpers
                 ComplexScriptTheme = ThemeFontValues.MajorBidi
             };
             Italic italic = new Italic();
-            ItalicComplexScript itsComplexScript = new ItalicComplexScript();
+            ItalicComplexScript italicComplexScript = new ItalicComplexScript();
             FontSize fontSize = new FontSize
             {
                 Val = "26"
             };
             runPropertiesBaseStyle.Append(runFonts);
             runPropertiesBaseStyle.Append(italic);
-            runPropertiesBaseStyle.Append(itsComplexScript);
+            runPropertiesBaseStyle.Append(italicComplexScript);
             runPropertiesBaseStyle.Append(fontSize);
             TableStyleConditionalFormattingTableProperties conditionalFormattingTableProperties = new TableStyleConditionalFormattingTableProperties();
             TableStyleConditionalFormattingTableCellProperties tableCellProperties = new TableStyleConditionalFormattingTableCellProperties();
@@ -177,14 +177,14 @@ namespace DrameVo.Data.Helpers
                 ComplexScriptTheme = ThemeFontValues.MajorBidi
             };
             Italic italic2 = new Italic();
-            ItalicComplexScript itsComplexScript2 = new ItalicComplexScript();
+            ItalicComplexScript italicComplexScript2 = new ItalicComplexScript();
             FontSize fontSize2 = new FontSize
             {
                 Val = "26"
             };
             runPropertiesBaseStyle2.Append(runFonts2);
             runPropertiesBaseStyle2.Append(italic2);
-            runPropertiesBaseStyle2.Append(itsComplexScript2);
+            runPropertiesBaseStyle2.Append(italicComplexScript2);
             runPropertiesBaseStyle2.Append(fontSize2);
             TableStyleConditionalFormattingTableProperties conditionalFormattingTableProperties2 = new TableStyleConditionalFormattingTableProperties();
             TableStyleConditionalFormattingTableCellProperties tableCellProperties2 = new TableStyleConditionalFormattingTableCellProperties();
@@ -229,14 +229,14 @@ namespace DrameVo.Data.Helpers
                 ComplexScriptTheme = ThemeFontValues.MajorBidi
             };
             Italic italic3 = new Italic();
-            ItalicComplexScript itsComplexScript3 = new ItalicComplexScript();
+            ItalicComplexScript italicComplexScript3 = new ItalicComplexScript();
             FontSize fontSize3 = new FontSize
             {
                 Val = "26"
             };
             runPropertiesBaseStyle3.Append(runFonts3);
             runPropertiesBaseStyle3.Append(italic3);
-            runPropertiesBaseStyle3.Append(itsComplexScript3);
+            runPropertiesBaseStyle3.Append(italicComplexScript3);
             runPropertiesBaseStyle3.Append(fontSize3);
             TableStyleConditionalFormattingTableProperties conditionalFormattingTableProperties3 = new TableStyleConditionalFormattingTableProperties();
             TableStyleConditionalFormattingTableCellProperties tableCellProperties3 = new TableStyleConditionalFormattingTableCellProperties();
@@ -276,14 +276,14 @@ namespace DrameVo.Data.Helpers
                 ComplexScriptTheme = ThemeFontValues.MajorBidi
             };
             Italic italic4 = new Italic();
-            ItalicComplexScript itsComplexScript4 = new ItalicComplexScript();
+            ItalicComplexScript italicComplexScript4 = new ItalicComplexScript();
             FontSize fontSize4 = new FontSize
             {
                 Val = "26"
             };
             runPropertiesBaseStyle4.Append(runFonts4);
             runPropertiesBaseStyle4.Append(italic4);
-            runPropertiesBaseStyle4.Append(itsComplexScript4);
+            runPropertiesBaseStyle4.Append(italicComplexScript4);
             runPropertiesBaseStyle4.Append(fontSize4);
             TableStyleConditionalFormattingTableProperties conditionalFormattingTableProperties4 = new TableStyleConditionalFormattingTableProperties();
             TableStyleConditionalFormattingTableCellProperties tableCellProperties4 = new TableStyleConditionalFormattingTableCellProperties();
@@ -319,7 +319,7 @@ namespace DrameVo.Data.Helpers
             {
                 Val = ShadingPatternValues.Clear,
                 Color = "auto",
-                Fill = stringValue,
+                Fill = bandFillColor,
                 ThemeFill = themeColor,
                 ThemeFillTint = themeFillTint
             };
@@ -336,7 +336,7 @@ namespace DrameVo.Data.Helpers
             {
                 Val = ShadingPatternValues.Clear,
                 Color = "auto",
-                Fill = stringValue,
+                Fill = bandFillColor,
                 ThemeFill = themeColor,
                 ThemeFillTint = themeFillTint
             };

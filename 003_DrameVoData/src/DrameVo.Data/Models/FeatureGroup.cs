@@ -38,12 +38,12 @@ public class FeatureGroup: IHasFeatures
         get
         {
             if (Count == null) return string.Empty;
-            var limitText = Count.Value.ToString("N0", CultureInfo.InvariantCulture);
+            var countText = Count.Value.ToString("N0", CultureInfo.InvariantCulture);
             if (ErrorLimit is > 0)
-                limitText += " / " + ErrorLimit.Value.ToString("N0", CultureInfo.InvariantCulture);
+                countText += " / " + ErrorLimit.Value.ToString("N0", CultureInfo.InvariantCulture);
             else if (WarningLimit is > 0)
-                limitText += " / " + WarningLimit.Value.ToString("N0", CultureInfo.InvariantCulture);
-            return limitText;
+                countText += " / " + WarningLimit.Value.ToString("N0", CultureInfo.InvariantCulture);
+            return countText;
         }
     }
 

@@ -20,10 +20,10 @@ public static partial class FileNameHelper
 
         try
         {
-            string trimFileSerialized = batchVariable
+            string batchVariableJson = batchVariable
                 .Replace("<json>", string.Empty, StringComparison.OrdinalIgnoreCase)
                 .Replace("</json>", string.Empty, StringComparison.OrdinalIgnoreCase);
-            var dictionary = JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(trimFileSerialized);
+            var dictionary = JsonConvert.DeserializeObject<System.Collections.Generic.Dictionary<string, string>>(batchVariableJson);
             if (dictionary is null)
             {
                 return string.Empty;
@@ -44,14 +44,14 @@ public static partial class FileNameHelper
             {
                 try
                 {
-                    string trimFileSerialized = batchVariable
+                    string batchVariableJson = batchVariable
                         .Replace("<json>", string.Empty, StringComparison.OrdinalIgnoreCase)
                         .Replace("</json>", string.Empty, StringComparison.OrdinalIgnoreCase);
-                    JObject obj = JObject.Parse(trimFileSerialized);
-                    if (obj.TryGetValue(BatchVariableName, out JToken? stateToken)
-                        && !string.IsNullOrWhiteSpace(stateToken.ToString()))
+                    JObject obj = JObject.Parse(batchVariableJson);
+                    if (obj.TryGetValue(BatchVariableName, out JToken? batchVariableToken)
+                        && !string.IsNullOrWhiteSpace(batchVariableToken.ToString()))
                     {
-                        batchVariable = stateToken.ToString();
+                        batchVariable = batchVariableToken.ToString();
                     }
                     else
                     {

@@ -208,13 +208,13 @@ public partial class ConnectionExportModel
 
     private static void ScrubJsonObject(JsonObject jsonObject)
     {
-        var keysToRemove = new List<string>();
+        var keysToBlank = new List<string>();
 
         foreach (var kvp in jsonObject)
         {
             if (SensitiveKeyPattern().IsMatch(kvp.Key))
             {
-                keysToRemove.Add(kvp.Key);
+                keysToBlank.Add(kvp.Key);
             }
             else
             {
@@ -222,7 +222,7 @@ public partial class ConnectionExportModel
             }
         }
 
-        foreach (var key in keysToRemove)
+        foreach (var key in keysToBlank)
         {
             jsonObject[key] = "";
         }
@@ -265,7 +265,7 @@ public class ConnectionImportOptions
 
     /// <summary>
     /// Suffix appended to a name when <see cref="ConnectionImportDuplicateHandling"/> is
-    /// <see cref="ConnectionImportDuplicateHandling.Rename"/>.
+    /// <see cref="ConnectionImportDuplicateHandling.RenameWithSuffix"/>.
     /// </summary>
     public string RenameSuffix { get; set; } = " (1)";
 }
