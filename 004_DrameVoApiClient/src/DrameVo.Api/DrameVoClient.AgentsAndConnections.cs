@@ -64,13 +64,12 @@ public partial class DrameVoClient : IDisposable
         agentRequest.ResponseLogItems
       };
 
-      var result = await _client.UpdateAsync<AgentRequest>(
+      return await _client.UpdateAsync<AgentRequest>(
                                                            "AgentRequests",
                                                            agentRequest.Id,
                                                            payload,
                                                            cancellationToken: cancellationToken)
                                 .ConfigureAwait(false);
-      return result;
     }
     catch (ODataClientException ex)
     {
@@ -83,9 +82,8 @@ public partial class DrameVoClient : IDisposable
     ArgumentNullException.ThrowIfNull(agentRequest);
     try
     {
-      var result = await _client.CreateAsync<AgentRequest>("AgentRequests", agentRequest, cancellationToken: cancellationToken)
+      return await _client.CreateAsync<AgentRequest>("AgentRequests", agentRequest, cancellationToken: cancellationToken)
                                 .ConfigureAwait(false);
-      return result;
     }
     catch (ODataClientException ex)
     {
@@ -162,9 +160,8 @@ public partial class DrameVoClient : IDisposable
         }
       }
 
-      var finalResult = await GetAgentRequestAsync(agentRequest.Id, cancellationToken)
+      return await GetAgentRequestAsync(agentRequest.Id, cancellationToken)
         .ConfigureAwait(false);
-      return finalResult;
     }
     finally
     {
@@ -210,11 +207,11 @@ public partial class DrameVoClient : IDisposable
   {
     try
     {
-      var entity = $"{GetEntitySetName<ApiToken>()}({apiTokenId})/RegenerateKey";
+      var actionPath = $"{GetEntitySetName<ApiToken>()}({apiTokenId})/RegenerateKey";
 
       // Call the RegenerateKey method on the API token
       return await _client.CallActionAsync<ApiToken>(
-        entity,
+        actionPath,
         null,
         null,
         cancellationToken
@@ -234,11 +231,10 @@ public partial class DrameVoClient : IDisposable
   {
     try
     {
-      var q2 = _client.For<BloggerPost>(GetEntitySetName<BloggerPost>())
+      var releaseNotesQuery = _client.For<BloggerPost>(GetEntitySetName<BloggerPost>())
                       .Filter(bp => bp.Title.StartsWith("ReportMagic 3."));
 
-      var posts = (await _client.GetAllAsync(q2, cancellationToken).ConfigureAwait(false)).Value;
-      return posts;
+      return (await _client.GetAllAsync(releaseNotesQuery, cancellationToken).ConfigureAwait(false)).Value;
     }
     catch (ODataClientException ex)
     {
@@ -482,10 +478,8 @@ public partial class DrameVoClient : IDisposable
         throw new DrameVoClientGeneralException($"Import failed: {response.StatusCode} - {responseContent}");
       }
 
-      var result = JsonSerializer.Deserialize<ConnectionImportResult>(responseContent, _jsonSerializerOptions)
+      return JsonSerializer.Deserialize<ConnectionImportResult>(responseContent, _jsonSerializerOptions)
                    ?? new ConnectionImportResult { Success = false, ErrorMessage = "Failed to deserialize import result" };
-
-      return result;
     }
     catch (ODataClientException ex)
     {
@@ -618,7 +612,7 @@ public partial class DrameVoClient : IDisposable
     ElasticSearchLogType logType,
     int entityId,
     int skip = 0,
-    int take = 10000,
+    int take = MaxElasticSearchLogsTake,
     bool sortDescending = true,
     IEnumerable<LogLevel>? logLevels = null,
     long startDateTicks = 0,
@@ -688,8 +682,7 @@ public partial class DrameVoClient : IDisposable
       var result = await _client
                          .CallFunctionAsync<ElasticSearchV9Result, string>(queryBuilder, cancellationToken)
                          .ConfigureAwait(false);
-      var jsonArray = ConvertLogEntriesStringToJsonArray(result);
-      return jsonArray;
+      return ConvertLogEntriesStringToJsonArray(result);
     }
     catch (ODataClientException ex)
     {

@@ -22,7 +22,7 @@ namespace DrameVo.Api
             ElasticSearchLogType logType,
             string entityId,
             int skip = 0,
-            int take = 10000,
+            int take = MaxElasticSearchLogsTake,
             bool sortDescending = true,
             IEnumerable<LogLevel>? logLevels = null,
             long startDateTicks = 0,
@@ -79,12 +79,12 @@ namespace DrameVo.Api
 
             return
             (
-                Trace: levelSet.Contains(LogLevel.Trace),
-                Debug: levelSet.Contains(LogLevel.Debug),
-                Information: levelSet.Contains(LogLevel.Information),
-                Warning: levelSet.Contains(LogLevel.Warning),
-                Error: levelSet.Contains(LogLevel.Error),
-                Critical: levelSet.Contains(LogLevel.Critical)
+                includeTrace: levelSet.Contains(LogLevel.Trace),
+                includeDebug: levelSet.Contains(LogLevel.Debug),
+                includeInformation: levelSet.Contains(LogLevel.Information),
+                includeWarning: levelSet.Contains(LogLevel.Warning),
+                includeError: levelSet.Contains(LogLevel.Error),
+                includeCritical: levelSet.Contains(LogLevel.Critical)
             );
         }
 

@@ -75,9 +75,9 @@ namespace DrameVo.Api
         }
 
         //create the action
-        var fnName = GetEntitySetName<EventManagerVersion>() + "/UpdateEventManagerVersion";
+        var actionPath = GetEntitySetName<EventManagerVersion>() + "/UpdateEventManagerVersion";
         await _client.CallActionAsync<object>(
-            fnName,
+            actionPath,
             new
             {
               version = version.FixMinValueDateTimeProperties(),

@@ -27,13 +27,13 @@ namespace DrameVo.Api
                 var tests = (version.Tests?.ToList().ConvertAll(test => test.FixMinValueDateTimeProperties()) ?? []).ToList();
                 var testPayloads = (version.TestPayloads?.ToList().ConvertAll(payload => payload.FixMinValueDateTimeProperties()) ?? []).ToList();
                 //incident spec child actions
-                var actions1 = (version.IncidentSpecs?.SelectMany(spec => spec.Actions?.ToList().ConvertAll(a => a.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
-                var actions2 = (version.IncidentSpecs?.SelectMany(spec => spec.CommentSpecs?.ToList().ConvertAll(c => c.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
-                var actions3 = (version.IncidentSpecs?.SelectMany(spec => spec.Mappings?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
-                var actions4 = problemSpecs.SelectMany(ps => ps.Actions?.ToList().ConvertAll(a => a.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
-                var actions5 = problemSpecs.SelectMany(ps => ps.CommentSpecs?.ToList().ConvertAll(c => c.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
-                var actions6 = problemSpecs.SelectMany(ps => ps.Mappings?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
-                var actions7 = tests.SelectMany(test => test.TestOverrides?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
+                var incidentSpecActions = (version.IncidentSpecs?.SelectMany(spec => spec.Actions?.ToList().ConvertAll(a => a.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
+                var incidentCommentSpecs = (version.IncidentSpecs?.SelectMany(spec => spec.CommentSpecs?.ToList().ConvertAll(c => c.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
+                var incidentMappings = (version.IncidentSpecs?.SelectMany(spec => spec.Mappings?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? []).ToList();
+                var problemSpecActions = problemSpecs.SelectMany(ps => ps.Actions?.ToList().ConvertAll(a => a.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
+                var problemCommentSpecs = problemSpecs.SelectMany(ps => ps.CommentSpecs?.ToList().ConvertAll(c => c.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
+                var problemMappings = problemSpecs.SelectMany(ps => ps.Mappings?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
+                var testOverrides = tests.SelectMany(test => test.TestOverrides?.ToList().ConvertAll(m => m.FixMinValueDateTimeProperties()) ?? []).ToList() ?? [];
                 foreach (var spec in incidentSpecs)
                 {
                     spec.Actions = [];
@@ -51,11 +51,8 @@ namespace DrameVo.Api
                 {
                     test.TestOverrides = [];
                 }
-                var serviceName = GetEntitySetName<EventManagerVersion>();
-                var actionName = "CreateEventManagerVersion";
-                var odataRequestPath = serviceName + "/" + actionName;
                 var result = await _client.CallActionAsync<EventManagerVersion>(
-                    odataRequestPath,
+                    GetEntitySetName<EventManagerVersion>() + "/CreateEventManagerVersion",
                     new
                     {
                         Version = version.FixMinValueDateTimeProperties(),
@@ -64,14 +61,14 @@ namespace DrameVo.Api
                         IncidentSpecs = incidentSpecs,
                         DeduplicationFieldTransformations = deDupes,
                         ProblemSpecs = problemSpecs,
-                        IncidentSpecActions = actions1,
-                        IncidentCommentSpecs = actions2,
-                        IncidentMappings = actions3,
-                        ProblemSpecActions = actions4,
-                        ProblemCommentSpecs = actions5,
-                        ProblemMappings = actions6,
+                        IncidentSpecActions = incidentSpecActions,
+                        IncidentCommentSpecs = incidentCommentSpecs,
+                        IncidentMappings = incidentMappings,
+                        ProblemSpecActions = problemSpecActions,
+                        ProblemCommentSpecs = problemCommentSpecs,
+                        ProblemMappings = problemMappings,
                         Tests = tests,
-                        TestOverrides = actions7,
+                        TestOverrides = testOverrides,
                         TestPayloads = testPayloads
                     },
                     null,

@@ -142,9 +142,7 @@ namespace DrameVo.Api
 
                 _logger.LogDebug("Downloading file: {Filename} (FileType: {FileType}) - API URL: {Url}",
                     filename, fileType, requestUri);
-                var stream = await _httpClient.GetStreamAsync(requestUri, cancellationToken).ConfigureAwait(false);
-
-                return stream;
+                return await _httpClient.GetStreamAsync(requestUri, cancellationToken).ConfigureAwait(false);
             }
             catch (HttpRequestException ex)
             {
@@ -192,9 +190,9 @@ namespace DrameVo.Api
             try
             {
                 string encodedSource = System.Web.HttpUtility.UrlEncode(Convert.ToBase64String(Encoding.UTF8.GetBytes(source)));
-                string function = $"files('{encodedSource}')/Copy";
+                string actionPath = $"files('{encodedSource}')/Copy";
                 await _client.CallActionAsync<FileModel>(
-                    function,
+                    actionPath,
                     new { target = Convert.ToBase64String(Encoding.UTF8.GetBytes(target)) },
                     null,
                     cancellationToken).ConfigureAwait(false);
@@ -239,8 +237,7 @@ namespace DrameVo.Api
                     builder = builder.Filter(filter.Expression);
                 }
 
-                var odataClientResult = await _client.GetAllAsync(builder, cancellationToken).ConfigureAwait(false);
-                return odataClientResult.Value;
+                return (await _client.GetAllAsync(builder, cancellationToken).ConfigureAwait(false)).Value;
             }
             catch (ODataClientException ode)
             {
@@ -311,9 +308,7 @@ namespace DrameVo.Api
 
                 _logger.LogDebug("Downloading file page: {Filename}, page {PageNumber} - API URL: {Url}",
                     filename, pageNumber, requestUri);
-                var stream = await _httpClient.GetStreamAsync(requestUri, cancellationToken).ConfigureAwait(false);
-
-                return stream;
+                return await _httpClient.GetStreamAsync(requestUri, cancellationToken).ConfigureAwait(false);
             }
             catch (HttpRequestException ex)
             {
@@ -392,8 +387,8 @@ namespace DrameVo.Api
                 "/authenticate/token", cancellationToken);
 
         protected static async Task<AuthenticationResponse> GetJwtInternalAsync(
-            string url, string text1, string text2, string endpoint, CancellationToken cancellationToken)
-            => await PostAuthenticationRequestAsync(url, endpoint, new AuthenticationRequest(text1, text2), cancellationToken)
+            string url, string username, string password, string endpoint, CancellationToken cancellationToken)
+            => await PostAuthenticationRequestAsync(url, endpoint, new AuthenticationRequest(username, password), cancellationToken)
                 .ConfigureAwait(false);
 
 
@@ -415,7 +410,7 @@ namespace DrameVo.Api
                         .ConfigureAwait(false);
                 }
                 catch (Exception e) when (
-                    attempt < 3
+                    attempt < AuthenticationMaxAttempts
                     && !cancellationToken.IsCancellationRequested
                     && TransientExceptionClassifier.IsTransient(e, true)
                 )
@@ -461,8 +456,7 @@ namespace DrameVo.Api
         private static TimeSpan GetRetryDelay(int attempt)
         {
             var baseDelay = _authenticationInitialRetryDelay * Math.Pow(2, attempt - 1);
-            var jittered = baseDelay * (0.5 + Random.Shared.NextDouble());
-            return jittered;
+            return baseDelay * (0.5 + Random.Shared.NextDouble());
         }
 
 

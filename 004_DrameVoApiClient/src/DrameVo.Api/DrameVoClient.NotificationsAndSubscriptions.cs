@@ -322,10 +322,10 @@ public partial class DrameVoClient : IDisposable
 
         try
         {
-            var syncScriptActionPath =
+            var syncEventActionPath =
                 $"{GetEntitySetName<SyncEvent>()}/EnqueueTestEvent";
 
-            var functionResponse = await _client.CallActionAsync<SyncEvent>(syncScriptActionPath,
+            var functionResponse = await _client.CallActionAsync<SyncEvent>(syncEventActionPath,
                 parameters: new
                 {
                     SyncId = syncId,
@@ -542,10 +542,10 @@ public partial class DrameVoClient : IDisposable
                     new KeyValuePair<string, bool>(ob.Key, ob.Value == OrderByDirection.Descending)));
 
             if (skip != null)
-                query = query.Skip((long)skip);
+                query = query.Skip(skip.Value);
 
             if (take != null)
-                query = query.Top((long)take);
+                query = query.Top(take.Value);
 
             if (expand != null)
                 query = query.Expand(expand);

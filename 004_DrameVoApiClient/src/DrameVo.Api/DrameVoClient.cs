@@ -89,9 +89,7 @@ public partial class DrameVoClient : IDisposable
 	{
 		get
 		{
-			var assembly = typeof(DrameVoClient).Assembly;
-			var assemblyInformationalVersionAttribute = (AssemblyInformationalVersionAttribute?)Attribute.GetCustomAttribute(assembly, typeof(AssemblyInformationalVersionAttribute));
-			return assemblyInformationalVersionAttribute?.InformationalVersion;
+			return typeof(DrameVoClient).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion;
 		}
 	}
 
@@ -99,9 +97,7 @@ public partial class DrameVoClient : IDisposable
 	{
 		get
 		{
-			var assembly = typeof(DrameVoClient).Assembly;
-			var assemblyFileVersionAttribute = (AssemblyFileVersionAttribute?)Attribute.GetCustomAttribute(assembly, typeof(AssemblyFileVersionAttribute));
-			return assemblyFileVersionAttribute?.Version;
+			return typeof(DrameVoClient).Assembly.GetCustomAttribute<AssemblyFileVersionAttribute>()?.Version;
 		}
 	}
 
@@ -330,7 +326,7 @@ public partial class DrameVoClient : IDisposable
 			else
 				propertyNames = string.Join(", ", patchValues.GetType().GetProperties().Select(p => p.Name));
 			_logger.LogInformation("MS-22618: DrameVoClient.UpdateInternalAsync<Person> - Id={Id}, PatchProperties=[{Properties}]", id, propertyNames);
-			if (patchValues is IDictionary<string, object?> dict2 && dict2.TryGetValue("IsApproved", out var approvedVal))
+			if (patchValues is IDictionary<string, object?> patchDictionary && patchDictionary.TryGetValue("IsApproved", out var approvedVal))
 			{
 				_logger.LogWarning("MS-22618: DrameVoClient updating Person {Id} with IsApproved={IsApproved}", id, approvedVal);
 			}

@@ -65,9 +65,9 @@ public static class Ordering
 
         }
 
-        if(expression.Body is MemberExpression me)
+        if(expression.Body is MemberExpression memberExpression)
         {
-            return new OrderBys<T> { new KeyValuePair<string, OrderByDirection>(ToODataPath(me.ToString()), direction) };
+            return new OrderBys<T> { new KeyValuePair<string, OrderByDirection>(ToODataPath(memberExpression.ToString()), direction) };
         }
 
         throw new NotSupportedException("Must be a member expression in the form \"x => x.PropertyName\"");
@@ -91,12 +91,12 @@ public static class Ordering
             return existing;
         }
 
-        if (expression.Body is not MemberExpression onlyIfWeHaveOne)
+        if (expression.Body is not MemberExpression memberExpression)
         {
             throw new NotSupportedException("Must be a member expression in the form \"x => x.PropertyName\"");
         }
 
-        existing.Add(new KeyValuePair<string, OrderByDirection>(ToODataPath(onlyIfWeHaveOne.ToString()), direction));
+        existing.Add(new KeyValuePair<string, OrderByDirection>(ToODataPath(memberExpression.ToString()), direction));
         return existing;
     }
 

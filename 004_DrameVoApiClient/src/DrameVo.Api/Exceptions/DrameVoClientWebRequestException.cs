@@ -25,9 +25,7 @@ public class DrameVoClientWebRequestException : DrameVoClientException
     internal DrameVoClientWebRequestException(string message, HttpRequestException httpRequestException)
         : base(message, httpRequestException)
     {
-        HttpStatusCode = httpRequestException.StatusCode == null
-                            ? null
-                            : httpRequestException.StatusCode.Value;
+        HttpStatusCode = httpRequestException.StatusCode;
     }
 
     public DrameVoClientWebRequestException(string message, ODataClientException odataException)

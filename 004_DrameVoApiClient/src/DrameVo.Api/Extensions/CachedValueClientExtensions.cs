@@ -22,25 +22,25 @@ public static class CachedValueClientExtensions
 
         // Job-scoped entries, written by the same report job, take precedence over a report job's
         // access to the tenant-shared cached item.
-        QueryResults<CachedValue> currentJobCachedItem = await drameVoClient
+        QueryResults<CachedValue> jobScopedEntries = await drameVoClient
             .GetAllAsync<CachedValue>(
                 cv => cv.TenantId == tenantId && cv.Name == key && cv.ExpiryDateTimeUtc > DateTime.UtcNow &&
                       cv.ReportScheduleId == reportScheduleId, cancellationToken)
             .ConfigureAwait(false);
 
-        if (currentJobCachedItem.Count == 1)
+        if (jobScopedEntries.Count == 1)
         {
-            return currentJobCachedItem.Single();
+            return jobScopedEntries.Single();
         }
 
         // Otherwise fall back to the entries under the key for the tenant.
-        currentJobCachedItem = await drameVoClient
+        QueryResults<CachedValue> tenantEntries = await drameVoClient
             .GetAllAsync<CachedValue>(
                 cv => cv.TenantId == tenantId && cv.Name == key && cv.ExpiryDateTimeUtc > DateTime.UtcNow,
                 cancellationToken)
             .ConfigureAwait(false);
 
-        return currentJobCachedItem.Count == 1 ? currentJobCachedItem.Single() : null;
+        return tenantEntries.Count == 1 ? tenantEntries.Single() : null;
     }
 
     /// <summary>
