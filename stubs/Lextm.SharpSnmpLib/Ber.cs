@@ -84,12 +84,12 @@ internal static class Ber
 
     public static byte[] Constructed(byte tag, params byte[][] parts)
     {
-        return Encode(tag, parts.SelectMany(p => p).ToArray().AsSpan());
+        return Encode(tag, parts.SelectMany(p => p).ToArray());
     }
 
     public static byte[] Sequence(params byte[][] parts) => Constructed((byte)SnmpType.Sequence, parts);
 
-    public static byte[] Integer(long value) => Encode((byte)SnmpType.Integer32, SignedContent(value).AsSpan());
+    public static byte[] Integer(long value) => Encode((byte)SnmpType.Integer32, SignedContent(value));
 
     public static byte[] OctetString(ReadOnlySpan<byte> value) => Encode((byte)SnmpType.OctetString, value);
 

@@ -72,7 +72,7 @@ internal sealed class MessageCore
             Ber.OctetString(authenticationParameters),
             Ber.OctetString(privacyParameters));
         var message = Ber.Sequence(
-            Ber.Integer(3),
+            Ber.Integer((int)Version),
             Ber.Sequence(Ber.Integer(MessageId), Ber.Integer(MaxMessageSize), Ber.OctetString([flags]), Ber.Integer(UserSecurityModel)),
             Ber.OctetString(securityParameters),
             messageData);

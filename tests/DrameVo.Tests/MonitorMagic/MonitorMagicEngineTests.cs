@@ -52,8 +52,8 @@ public sealed class MonitorMagicEngineTests(SnmpAgentFixture fixture) : IDisposa
             Assert.Equal(metric.LongValue ?? 1, values[Second(metric.TimestampUtc)].GetDouble());
         }
 
-        var wholeDayInSeconds = await Assert.ThrowsAsync<InvalidOperationException>(() => ExecuteAsync(engine, $"RequestType: NodeGraphData\nNodeId: {device.Id}\nTimeResolution: OneSecond"));
-        Assert.Equal("Too many data points requested.", wholeDayInSeconds.Message);
+        var tooManyDataPoints = await Assert.ThrowsAsync<InvalidOperationException>(() => ExecuteAsync(engine, $"RequestType: NodeGraphData\nNodeId: {device.Id}\nTimeResolution: OneSecond"));
+        Assert.Equal("Too many data points requested.", tooManyDataPoints.Message);
     }
 
     [Fact]
