@@ -73,13 +73,13 @@ internal partial class AgentCompiler : IAgentCompiler
 
                 _logger.LogInformation("Found {NodeTypesCount} files from {RemotePath}.", nodeTypeFileModels.Count, remotePath);
 
+                Directory.CreateDirectory(_nodeTypesDirectoryInfo.FullName);
                 int fileIndex = 0;
                 foreach (FileModel nodeTypeFileModel in nodeTypeFileModels)
                 {
                     _logger.LogInformation("Downloading {NodeTypesCount} of {NodeTypesTotal} from {FullRemotePath}", ++fileIndex, nodeTypeFileModels.Count, remotePath + "/" + nodeTypeFileModel.Name);
                     using Stream stream = await drameVoClient.DownloadFileAsync(nodeTypeFileModel.Path, cancellationToken).ConfigureAwait(false);
                     string localPath = Path.Combine(_nodeTypesDirectoryInfo.FullName, nodeTypeFileModel.Name);
-                    Directory.CreateDirectory(_nodeTypesDirectoryInfo.FullName);
                     await using FileStream fileStream = File.Create(localPath);
                     await stream.CopyToAsync(fileStream, cancellationToken).ConfigureAwait(false);
                 }
