@@ -253,10 +253,7 @@ public static class HtmlNodeExtensions
         {
             if (currentNodeAndOffset.Node.NodeType == HtmlNodeType.Text)
             {
-                string textVal = currentNodeAndOffset.Node.InnerText;
-                int index = searchDirection == SearchDirection.Forwards
-                    ? textVal.IndexOf(s, currentNodeAndOffset.Offset, StringComparison.InvariantCulture)
-                    : textVal.LastIndexOf(s, currentNodeAndOffset == nodeAndOffset ? Math.Max(Math.Min(currentNodeAndOffset.Offset + s.Length - 1, textVal.Length - 1), 0) : Math.Max(textVal.Length - 1, 0), StringComparison.InvariantCulture);
+                int index = currentNodeAndOffset.Node.InnerText.IndexOfInSearchDirection(s, currentNodeAndOffset.Offset, searchDirection == SearchDirection.Forwards, currentNodeAndOffset == nodeAndOffset);
                 if (index != -1)
                 {
                     return currentNodeAndOffset.CloneWithNewOffset(index);

@@ -248,5 +248,16 @@ public static partial class StringExtensions
         return s == null ? null : InvalidXmlCharsRegex().Replace(s, string.Empty);
     }
 
+    /// <summary>
+    ///  Finds <paramref name="value"/> in a text node met while searching nodes: forwards from <paramref name="offset"/>,
+    ///  or backwards from <paramref name="offset"/> in the node the search started in and from the end in any other.
+    /// </summary>
+    internal static int IndexOfInSearchDirection(this string text, string value, int offset, bool forwards, bool isStartNode)
+    {
+        return forwards
+            ? text.IndexOf(value, offset, StringComparison.InvariantCulture)
+            : text.LastIndexOf(value, isStartNode ? Math.Max(Math.Min(offset + value.Length - 1, text.Length - 1), 0) : Math.Max(text.Length - 1, 0), StringComparison.InvariantCulture);
+    }
+
     #endregion
 }

@@ -281,10 +281,7 @@ public static partial class XmlNodeExtensions
         {
             if ( curNodeAndOffset.Node.IsText() )
             {
-                var textVal = curNodeAndOffset.Node.InnerText;
-                var searchIndex = searchDirection == SearchDirection.Forwards
-                    ? textVal.IndexOf( s, curNodeAndOffset.Offset, StringComparison.InvariantCulture )
-                    : textVal.LastIndexOf( s, ReferenceEquals( curNodeAndOffset, nodeAndOffset ) ? Math.Max( Math.Min( curNodeAndOffset.Offset + s.Length - 1, textVal.Length - 1 ), 0 ) : Math.Max( textVal.Length - 1, 0 ), StringComparison.InvariantCulture );
+                var searchIndex = curNodeAndOffset.Node.InnerText.IndexOfInSearchDirection( s, curNodeAndOffset.Offset, searchDirection == SearchDirection.Forwards, ReferenceEquals( curNodeAndOffset, nodeAndOffset ) );
                 if ( searchIndex != -1 )
                 {
                     return curNodeAndOffset.CloneWithNewOffset( searchIndex );
