@@ -51,6 +51,17 @@ public class XmlNodeExtensionsTests
     }
 
     [Fact]
+    public void SetColors_ColoursTheCellsTextAndFillsItsBackground()
+    {
+        var cell = new W.TableCell(new W.Paragraph(new W.Run(new W.Text("Late"))));
+
+        cell.SetColors(System.Drawing.Color.Red, System.Drawing.Color.Yellow);
+
+        Assert.Equal("FF0000", cell.Descendants<W.Run>().Single().RunProperties?.Color?.Val?.Value);
+        Assert.Equal("FFFF00", cell.TableCellProperties?.Shading?.Fill?.Value);
+    }
+
+    [Fact]
     public void HideWhenEmpty_SpacesEmptyParagraphsOutsideTablesOnly()
     {
         var looseParagraph = new A.Paragraph(new A.ParagraphProperties(), new A.Run(new A.Text("")));

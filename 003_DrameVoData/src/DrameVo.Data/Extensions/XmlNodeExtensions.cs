@@ -645,6 +645,14 @@ public static partial class XmlNodeExtensions
                 Val = W.ShadingPatternValues.Clear
             }
         ) );
+
+        if ( textColor.HasValue )
+        {
+            foreach ( var run in cell.Descendants<W.Run>() )
+            {
+                ( run.RunProperties ??= new W.RunProperties() ).Color = new W.Color { Val = textColor.Value.ToHex().Substring( 1 ) };
+            }
+        }
     }
 
     /// <summary>

@@ -26,6 +26,7 @@ public class SnmpAgentCollection : ICollectionFixture<SnmpAgentFixture>
 public sealed class SnmpAgentFixture : IAsyncLifetime
 {
     public const string Community = "dramevo-test";
+    public const string V3Username = "dramevo-monitor";
     public const string AuthPassword = "auth-pass-1234";
     public const string PrivPassword = "priv-pass-1234";
     public const string SysDescr = "DrameVo test agent";
@@ -120,8 +121,8 @@ public sealed class SnmpAgentFixture : IAsyncLifetime
         await File.WriteAllTextAsync(configFile, $"""
             agentAddress udp:127.0.0.1:{Port},udp:{DeviceAddress}:161
             rocommunity {Community} 127.0.0.1
-            createUser myname SHA "{AuthPassword}" DES "{PrivPassword}"
-            rouser myname priv
+            createUser {V3Username} SHA "{AuthPassword}" DES "{PrivPassword}"
+            rouser {V3Username} priv
             sysDescr {SysDescr}
             sysName dramevo-test
             sysLocation test rack

@@ -36,6 +36,7 @@ public class SnmpClientTests(SnmpAgentFixture fixture)
         var credentials = new SnmpCredentials
         {
             Community = "not-the-community",
+            V3Username = SnmpAgentFixture.V3Username,
             V3AuthPassword = SnmpAgentFixture.AuthPassword,
             V3PrivPassword = SnmpAgentFixture.PrivPassword,
         };
@@ -63,6 +64,7 @@ public class SnmpClientTests(SnmpAgentFixture fixture)
         Assert.Equal("testCounter", definition?.Name);
         Assert.Equal("testModule", definition?.ParentName);
         Assert.Equal("DRAMEVO-TEST-MIB", definition?.ModuleName);
+        Assert.Equal(".1.3.6.1.4.1.99999.1", definition?.Oid);
     }
 
     [Fact]

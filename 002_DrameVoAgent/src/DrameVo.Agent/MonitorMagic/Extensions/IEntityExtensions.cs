@@ -5,11 +5,11 @@ namespace DrameVo.Agent.MonitorMagic.Extensions;
 
 internal static class IEntityExtensions
 {
-    public static OidDefinition ToOidDefinition(this IEntity entity)
+    public static OidDefinition ToOidDefinition(this IEntity entity, string oid)
     {
         return new OidDefinition()
         {
-            Oid = entity.Name,
+            Oid = oid,
             Name = entity.Name,
             ParentName = entity.Parent,
             ModuleName = entity.ModuleName,

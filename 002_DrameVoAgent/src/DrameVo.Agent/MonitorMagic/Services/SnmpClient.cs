@@ -75,7 +75,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
         {
             if (MibEntitiesByOid.TryGetValue(searchOid, out var entity))
             {
-                return entity.ToOidDefinition();
+                return entity.ToOidDefinition(searchOid);
             }
 
             searchOid = searchOid[..searchOid.LastIndexOf('.')];
@@ -102,7 +102,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
             var matching = orderedKeys.Where(x => x.StartsWith(oidPart + ".", StringComparison.Ordinal)).ToList();
             if (matching.Count > 0)
             {
-                return KeyValuePair.Create(matching[0], MibEntitiesByOid[matching[0]].ToOidDefinition());
+                return KeyValuePair.Create(matching[0], MibEntitiesByOid[matching[0]].ToOidDefinition(matching[0]));
             }
 
             oidPart = oidPart[..oidPart.LastIndexOf('.')];
@@ -428,7 +428,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                     VersionCode.V3,
                     Messenger.NextMessageId,
                     Messenger.NextRequestId,
-                    new OctetString("myname"),
+                    new OctetString(credentials.V3Username ?? "myname"),
                     0,
                     10,
                     [new(oid)],
@@ -464,7 +464,7 @@ internal partial class SnmpClient : ISnmpClient, IDisposable
                     VersionCode.V3,
                     Messenger.NextMessageId,
                     Messenger.NextRequestId,
-                    new OctetString("myname"),
+                    new OctetString(credentials.V3Username ?? "myname"),
                     [new(oid)],
                     new DESPrivacyProvider(new OctetString(credentials.V3PrivPassword),
                         new SHA1AuthenticationProvider(new OctetString(credentials.V3AuthPassword))),
