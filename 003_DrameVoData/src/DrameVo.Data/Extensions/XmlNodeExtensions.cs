@@ -650,7 +650,7 @@ public static partial class XmlNodeExtensions
         {
             foreach ( var run in cell.Descendants<W.Run>() )
             {
-                ( run.RunProperties ??= new W.RunProperties() ).Color = new W.Color { Val = textColor.Value.ToHex().Substring( 1 ) };
+                ( run.RunProperties ??= new W.RunProperties() ).Color = new W.Color { Val = textColor.Value.ToHexNoHash() };
             }
         }
     }
